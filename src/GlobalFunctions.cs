@@ -1,0 +1,1663 @@
+internal partial class GlobalFunctions
+{
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static int uninitialized;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static e.Progress initProgressB;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static e.Progress initProgressD;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static int initialized;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean defaultDomainFlag;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static e.Progress initProgressA;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static e.Progress initProgressC;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static unsafe delegate*<void>* __onexitend_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static unsafe void* lockHandle;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Int32 lockReferenceCount = 0;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.UInt64 __exit_list_size_app_domain;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+
+    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", EntryPoint = "DecodePointer")]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCriticalAttribute]
+    public static extern unsafe void* DecodePointer(void* _Ptr);
+
+    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", EntryPoint = "EncodePointer")]
+    [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    [System.Security.SecurityCriticalAttribute]
+    public static extern unsafe void* EncodePointer(void* _Ptr);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConstructStringFromInt(std.@y* self, System.Int32 value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void ReleaseRefCount(std.@_Ref_count_base* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe WStr* ConstructWStr(WStr* self, System.UInt32 value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyNativeViperPort(ProceduralContent.@ViperPort* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyPortVector(std.@ag* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void PushBackPort(std.@ag* self, Viper3dsMaxBridge.@ViperPortWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@ag* ConstructPortVector(std.@ag* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* GetGraphModelWrapper(std.@ab* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyGraphModelPointer(std.@ab* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyOperatorVector(std.@z* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void PushBackOperator(std.@z* self, std.@aa* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe Viper3dsMaxBridge.@ViperOperatorWrapper* GetOperatorWrapper(std.@aa* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyOperatorPointer(std.@aa* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe System.Int32 CompareStrings(std.@y* self, std.@y* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe char* GetStringData(std.@y* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyString(std.@y* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConstructString(std.@y* self, std.@y* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConstructString(std.@y* self, char* text);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConstructString(std.@y* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyEntry(std.@x* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@x* CopyEntry(std.@x* self, std.@x* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyStringBuffer(std.@ak._Bxty* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyStringBuffer(std.@al._Bxty* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@aa* ConstructOperatorPointer(std.@aa* self, Viper3dsMaxBridge.@ViperOperatorWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void InitializeOperatorVector(std.@z* self, Viper3dsMaxBridge.f.@__l2.@v value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@ab* ConstructGraphModelPointer(std.@ab* self, ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConcatStrings(std.@y* self, std.@y* left, char* right);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* ConcatStrings(std.@y* self, std.@y* left, std.@y* right);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void* Allocate(System.UInt64 size);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyWStr(WStr* self);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe char* GetWStrData(WStr* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe PCGuid* ConstructGuid(PCGuid* self, _GUID* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe PCGuid* ConstructGuid(PCGuid* self, PCGuid* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void @delete(void* memory, System.UInt64 size);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe System.Int32 wcscpy_s(char* destination, System.UInt64 size, char* source);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void* @new(System.UInt64 size);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ProceduralContent.@GraphParser* ConstructGraphParser(ProceduralContent.@GraphParser* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyGraphParser(ProceduralContent.@GraphParser* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe System.Boolean ParseGraph(ProceduralContent.@GraphParser* self, std.@y* path, ProceduralContent.@GraphInfo* info);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void Deallocate(void* memory, System.UInt64 size);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void Deallocate(void* memory);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyStringVector(std.@af* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void PushBackString(std.@af* self, std.@y* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyNodeVector(std.@br* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void PushBackNode(std.@br* self, std.@bq* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ViperGraphObjectModelWrapper.@NodeWrapper* GetNodeWrapper(std.@bq* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyNodePointer(std.@bq* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@bq* ConstructNodePointer(std.@bq* self, void* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ViperGraphObjectModelWrapper.@SlotWrapper* GetSlotWrapper(std.@bp* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroySlotPointer(std.@bp* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyConnectionVector(std.@bn* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void PushBackConnection(std.@bn* self, std.@bo* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ViperGraphObjectModelWrapper.@ConnectionWrapper* GetConnectionWrapper(std.@bo* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroyConnectionPointer(std.@bo* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe ViperGraphObjectModelWrapper.@SocketWrapper* GetSocketWrapper(std.@bm* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void DestroySocketPointer(std.@bm* self);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@y* AssignString(std.@y* self, std.@y* other);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@bm* ConstructSocketPointer(std.@bm* self, ViperGraphObjectModelWrapper.@SocketWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@bo* ConstructConnectionPointer(std.@bo* self, ViperGraphObjectModelWrapper.@ConnectionWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@bp* ConstructSlotPointer(std.@bp* self, ViperGraphObjectModelWrapper.@SlotWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe std.@bq* ConstructNodePointer(std.@bq* self, ViperGraphObjectModelWrapper.@NodeWrapper* value);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void @delete(void* memory);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void __std_exception_copy(__std_exception_data* source, __std_exception_data* destination);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void __std_exception_destroy(__std_exception_data* data);
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe void* _getFiberPtrId();
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void _cexit();
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void Sleep(System.UInt32 milliseconds);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void abort();
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void __security_init_cookie();
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal static extern unsafe System.Int32 __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
+
+    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute]
+    internal extern static void terminate();
+
+    internal static unsafe void EvaluateAllToolsAndPackages(char** errorLog)
+    {
+        System.Text.StringBuilder stringBuilder;
+        stringBuilder = null;
+        // A fresh builder collects messages. It is passed by reference, so the callee may replace
+        // it, and the builder that ends up in the variable is the one handed on.
+        stringBuilder = (System.Text.StringBuilder)(new System.Text.StringBuilder());
+        Viper3dsMaxBridge.Wrapper.EvaluateAllToolsAndPackages(ref stringBuilder);
+        // nk receives the collected text together with the caller's errorLog out-pointer.
+        nk((System.Text.StringBuilder)stringBuilder, (char**)errorLog);
+    }
+
+    internal static unsafe void ReloadOperators(char** errorLog)
+    {
+        // ReloadOperatorsWithMessages fills this builder with messages. nk then passes them out
+        // through errorLog.
+        System.Text.StringBuilder stringBuilder = (System.Text.StringBuilder)(new System.Text.StringBuilder());
+        Viper3dsMaxBridge.Main.ReloadOperatorsWithMessages((System.Text.StringBuilder)stringBuilder);
+        nk((System.Text.StringBuilder)stringBuilder, (char**)errorLog);
+    }
+
+    internal static unsafe Viper3dsMaxBridge.@ViperPortWrapper* ConstructPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self)
+    {
+        Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate* wrapperPrivate;
+        Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate* memory;
+        // The private part is a single 8-byte cell that holds a GCHandle. It is freed by
+        // DestroyPortWrapper with the same size.
+        memory = (Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate*)(@new(8));
+        System.Boolean normalOperation;
+        normalOperation = false;
+        try
+        {
+            if ((memory != null))
+            {
+                // The handle is allocated with a null target. The port object is attached later by
+                // setting the handle target.
+                System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+                *((System.Int64*)memory) = (System.Int64)handle;
+                wrapperPrivate = memory;
+            }
+            else
+            {
+                // If allocation returned null, the wrapper holds a null private pointer. Every
+                // destroy and accessor below checks for null before use.
+                wrapperPrivate = null;
+            }
+            // normalOperation becomes true only after the handle is stored. If GCHandle.Alloc
+            // throws, the finally block frees the 8-byte block and the exception propagates.
+            normalOperation = true;
+        }
+        finally
+        {
+            // This frees the block only on failure. On success, ownership of the block passes to
+            // the wrapper.
+            if (!normalOperation)
+                @delete(memory, 8);
+        }
+        *((System.Int64*)self) = (System.Int64)wrapperPrivate;
+        return self;
+    }
+
+    internal static unsafe void DestroyPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self)
+    {
+        Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate* wrapperPrivate;
+        // The wrapper's first 8 bytes are the pointer to the private block. The handle it holds is
+        // freed before the block itself.
+        wrapperPrivate = (Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // The GCHandle must be freed before the block is deleted. Deleting the block first
+            // would leak the handle.
+            FreeViperPort((ad*)wrapperPrivate);
+            @delete(wrapperPrivate, 8);
+        }
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    /// <summary>
+    /// This is a move constructor. Ownership passes to self, and other is zeroed so that destroying
+    /// other does not free the shared block.
+    /// </summary>
+    internal static unsafe Viper3dsMaxBridge.@ViperPortWrapper* ConstructPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self, Viper3dsMaxBridge.@ViperPortWrapper* other)
+    {
+        *((System.Int64*)(self)) = *((System.Int64*)(other));
+        *((System.Int64*)(other)) = (System.Int64)(default(System.UInt64));
+        return self;
+    }
+
+    internal static unsafe Viper3dsMaxBridge.@ViperPortWrapper* MoveAssignPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self, Viper3dsMaxBridge.@ViperPortWrapper* other)
+    {
+        // Self-assignment is rejected here, because otherwise the block would be freed and then
+        // copied into itself.
+        if ((self == other))
+            return self;
+        Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate* wrapperPrivate;
+        wrapperPrivate = (Viper3dsMaxBridge.@ViperPortWrapper.@ViperPortWrapperPrivate*)(*((System.Int64*)(self)));
+        // The block currently held by self is released before it takes over other's block. Without
+        // this step the old block and its handle would leak.
+        if ((wrapperPrivate != null))
+        {
+            FreeViperPort((ad*)wrapperPrivate);
+            @delete(wrapperPrivate, 8);
+        }
+        *((System.Int64*)(self)) = *((System.Int64*)(other));
+        *((System.Int64*)(other)) = (System.Int64)(default(System.UInt64));
+        return self;
+    }
+
+    internal static unsafe System.UInt32 GetPortIndex(Viper3dsMaxBridge.@ViperPortWrapper* self)
+    {
+        System.UInt64 wrapperPrivate;
+        wrapperPrivate = (System.UInt64)(*((System.Int64*)(self)));
+        // The index is 0 when there is no private block or the handle has no port attached. This
+        // makes 0 ambiguous with a real index of 0.
+        if ((wrapperPrivate != default(System.UInt64)) && ((object)ToViperPort((ad*)wrapperPrivate) != null))
+        {
+            // The port index is truncated to 32 bits.
+            return (System.UInt32)(GetViperPort((ad*)(*((System.Int64*)(self)))).@Index);
+        }
+        return 0;
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.@ViperOp GetViperOp(ac* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.@ViperOp viperOp;
+        // The cell holds a GCHandle stored as an integer. The cast back to GCHandle is only valid
+        // while that handle has not been freed.
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        viperOp = (ViperEngine.@ViperOp)(handle.Target);
+        return viperOp;
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.@ViperOp ToViperOp(ac* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.@ViperOp viperOp;
+        // This has the same body as GetViperOp and reads the handle target without checking it.
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        viperOp = (ViperEngine.@ViperOp)(handle.Target);
+        return viperOp;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe ac* SetViperOp(ac* self, ViperEngine.@ViperOp t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // This replaces the handle's target without allocating a new handle, so the handle value
+        // stored in the cell stays the same.
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeViperOp(ac* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // The handle is freed and the cell is zeroed, so later null checks on the cell see that it
+        // is empty.
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.@ViperPort GetViperPort(ad* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.@ViperPort viperPort;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        // The cell must hold a live handle. A freed or zero handle makes this cast fail.
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        viperPort = (ViperEngine.@ViperPort)(handle.Target);
+        return viperPort;
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.@ViperPort ToViperPort(ad* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.@ViperPort viperPort;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        viperPort = (ViperEngine.@ViperPort)(handle.Target);
+        return viperPort;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeViperPort(ad* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // The zeroed cell after Free lets the wrapper's null checks skip this handle next time.
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    internal static unsafe void DestroyStringValue(std.@ah* self)
+    {
+        // Each overload releases only the string's buffer storage. Overloads for several string
+        // layouts share the two buffer destroy routines, chosen by cast.
+        DestroyStringBuffer((std.@al._Bxty*)(self));
+    }
+
+    internal static unsafe void DestroyStringValue(std.@ai* self)
+    {
+        DestroyStringBuffer((std.@ak._Bxty*)(self));
+    }
+
+    internal static unsafe void DestroyStringValue(std.@aj* self)
+    {
+        DestroyStringBuffer((std.@al._Bxty*)(self));
+    }
+
+    internal static unsafe void DestroyStringValue(std.@ak* self)
+    {
+        DestroyStringBuffer((std.@ak._Bxty*)(self));
+    }
+
+    internal static unsafe void DestroyStringValue(std.@al* self)
+    {
+        DestroyStringBuffer((std.@al._Bxty*)(self));
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.Serialization.@GraphObjectModel GetGraphObjectModel(am* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.Serialization.@GraphObjectModel graphObjectModel;
+        // This reads the handle stored in the first 8 bytes of the cell and returns its target,
+        // which is null if nothing has been set.
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        graphObjectModel = (ViperEngine.Serialization.@GraphObjectModel)(handle.Target);
+        return graphObjectModel;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeGraphObjectModel(am* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    internal static unsafe void ResetGraphObjectModel(msclr.@ae* self, ViperEngine.Serialization.@GraphObjectModel _new_ptr)
+    {
+        // Resetting to the same object does nothing. This stops the current object from being
+        // disposed and then stored again.
+        if ((object)GetGraphObjectModel((am*)(self)) != (object)_new_ptr)
+        {
+            System.Boolean hasCurrent = (object)GetGraphObjectModel((am*)(self)) != null;
+            if (hasCurrent)
+            {
+                // The current object is disposed only if it implements IDisposable. Other objects
+                // are simply dropped from the handle.
+                System.IDisposable disposable = ((object)GetGraphObjectModel((am*)(self))) as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            // The new object is stored only after the old one has been disposed. Passing null just
+            // clears the target.
+            SetGraphObjectModel((am*)(self), _new_ptr);
+        }
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe am* SetGraphObjectModel(am* self, ViperEngine.Serialization.@GraphObjectModel t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    internal static unsafe void* DeleteOperatorWrapper(Viper3dsMaxBridge.@ViperOperatorWrapper* self, System.UInt32 flags)
+    {
+        // oo tears down the wrapper's contents. Bit 0 of flags decides whether the 56 bytes of the
+        // wrapper itself are also freed.
+        oo(self);
+        // Bit 0 clear means the destructor is being run on storage that is owned elsewhere, so the
+        // memory is not freed.
+        if ((flags & 1) != 0)
+            @delete(self, 56);
+        return self;
+    }
+
+    internal static unsafe void ReleaseReference(std.@aq* self)
+    {
+        // Each overload drops one count on the shared control block. The object is released when
+        // the count reaches zero.
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void ReleaseReference(std.@ap* self)
+    {
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void* DeletePortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self, System.UInt32 flags)
+    {
+        // Bit 0 of flags selects whether the 8-byte wrapper itself is deleted after its private
+        // part is released.
+        DestroyPortWrapper(self);
+        if ((flags & 1) != 0)
+            @delete(self, 8);
+        return self;
+    }
+
+    internal static unsafe void DestroyConnectionWrapper(ViperGraphObjectModelWrapper.@ConnectionWrapper* self)
+    {
+        ViperGraphObjectModelWrapper.@ConnectionWrapperPrivate* wrapperPrivate;
+        // The private block is freed only if one exists. Unlike DestroyPortWrapper, the wrapper's
+        // pointer is not zeroed afterwards.
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@ConnectionWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // tx releases what the private cell holds before the 8-byte block is freed.
+            tx((msclr.@bv*)(wrapperPrivate));
+            @delete(wrapperPrivate, 8);
+        }
+    }
+
+    internal static unsafe void DestroySocketWrapper(ViperGraphObjectModelWrapper.@SocketWrapper* self)
+    {
+        ViperGraphObjectModelWrapper.@SocketWrapperPrivate* wrapperPrivate;
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@SocketWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // tv releases the held socket before the 8-byte block is freed.
+            tv((msclr.@bt*)(wrapperPrivate));
+            @delete(wrapperPrivate, 8);
+        }
+    }
+
+    internal static unsafe void SetIsFunctionOutput(ViperGraphObjectModelWrapper.@SocketWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isFuncOutput)
+    {
+        // This requires a live private block. A wrapper that was never filled causes a fault here,
+        // because there is no null check.
+        GetSocket((bx*)(*((System.Int64*)(self)))).@IsFunctionOutput = isFuncOutput;
+    }
+
+    internal static unsafe void DestroySlotWrapper(ViperGraphObjectModelWrapper.@SlotWrapper* self)
+    {
+        ViperGraphObjectModelWrapper.@SlotWrapperPrivate* wrapperPrivate;
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@SlotWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // tw runs on the private cell before the 8-byte block is freed.
+            tw((msclr.@bu*)(wrapperPrivate));
+            @delete(wrapperPrivate, 8);
+        }
+    }
+
+    internal static unsafe System.Int32 GetSlotNodeId(ViperGraphObjectModelWrapper.@SlotWrapper* self)
+    {
+        // The node id is narrowed to 32 bits, so values outside the Int32 range are truncated.
+        return (System.Int32)(GetSlot((bz*)(*((System.Int64*)(self)))).@GetNodeId());
+    }
+
+    internal static unsafe System.Int32 GetSlotIndex(ViperGraphObjectModelWrapper.@SlotWrapper* self)
+    {
+        return (System.Int32)(GetSlot((bz*)(*((System.Int64*)(self)))).@GetSlotIndex());
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe System.Boolean SlotHasInputSocket(ViperGraphObjectModelWrapper.@SlotWrapper* self)
+    {
+        return (System.Boolean)(GetSlot((bz*)(*((System.Int64*)(self)))).@HasInputSocket());
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static unsafe System.Boolean SlotHasOutputSocket(ViperGraphObjectModelWrapper.@SlotWrapper* self)
+    {
+        return (System.Boolean)(GetSlot((bz*)(*((System.Int64*)(self)))).@HasOutputSocket());
+    }
+
+    internal static unsafe void DestroyNodeWrapper(ViperGraphObjectModelWrapper.@NodeWrapper* self)
+    {
+        ViperGraphObjectModelWrapper.@NodeWrapperPrivate* wrapperPrivate;
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@NodeWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // tu releases the node before its 8-byte private block is freed.
+            tu((msclr.@bs*)(wrapperPrivate));
+            @delete(wrapperPrivate, 8);
+        }
+    }
+
+    internal static unsafe void SetNodeId(ViperGraphObjectModelWrapper.@NodeWrapper* self, System.Int32 id)
+    {
+        // The 32-bit id is widened to 64 bits. Any Int32 value, including negative ones, fits
+        // without loss.
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetNodeId((System.Int64)id);
+    }
+
+    internal static unsafe System.Int32 GetNodeId(ViperGraphObjectModelWrapper.@NodeWrapper* self)
+    {
+        // This is the reverse of SetNodeId. Ids above Int32 range lose their high bits, so only
+        // ids set through SetNodeId are guaranteed to round-trip.
+        return (System.Int32)(GetNode((bw*)(*((System.Int64*)(self)))).@GetNodeId());
+    }
+
+    internal static unsafe System.Int32 GetSlotCount(ViperGraphObjectModelWrapper.@NodeWrapper* self)
+    {
+        return GetNode((bw*)(*((System.Int64*)(self)))).@GetSlotCount();
+    }
+
+    internal static unsafe void SetXPos(ViperGraphObjectModelWrapper.@NodeWrapper* self, System.Double xPos)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetXPos(xPos);
+    }
+
+    internal static unsafe void SetYPos(ViperGraphObjectModelWrapper.@NodeWrapper* self, System.Double yPos)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetYPos(yPos);
+    }
+
+    internal static unsafe void SetWidth(ViperGraphObjectModelWrapper.@NodeWrapper* self, System.Double w)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetWidth(w);
+    }
+
+    internal static unsafe void SetIsClosed(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean open)
+    {
+        // The parameter named open is passed straight to SetIsClosed, so true marks the node as
+        // closed.
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsClosed(open);
+    }
+
+    internal static unsafe void SetIsCompound(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isCompound)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsCompound(isCompound);
+    }
+
+    internal static unsafe void SetIsConstantNode(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isConstantNode)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsConstantNode(isConstantNode);
+    }
+
+    internal static unsafe void SetIsOutputNode(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isOutputNode)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsOutputNode(isOutputNode);
+    }
+
+    internal static unsafe void SetIsInputNode(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isInputNode)
+    {
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsInputNode(isInputNode);
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* ConstructGraphObjectModelWrapper(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self, ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate* p)
+    {
+        *((System.Int64*)(self)) = (System.Int64)p;
+        return self;
+    }
+
+    internal static unsafe void DestroyGraphObjectModelWrapper(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self)
+    {
+        ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate* wrapperPrivate;
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            // pr releases the model held by the private block before the 8-byte block is deleted.
+            pr((msclr.@ae*)(wrapperPrivate));
+            @delete(wrapperPrivate, 8);
+        }
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate* GetPrivate(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self)
+    {
+        return (ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate*)(*((System.Int64*)(self)));
+    }
+
+    internal static unsafe System.Int32 GetErrorCount(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self)
+    {
+        // This needs a non-null private block that holds a live model. No checks are made.
+        return GetGraphObjectModel((am*)(*((System.Int64*)(self)))).@GetErrorCount();
+    }
+
+    internal static unsafe void SetIsSimulationGraph(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isSimulation)
+    {
+        GetGraphObjectModel((am*)(*((System.Int64*)(self)))).@SetIsSimulationGraph(isSimulation);
+    }
+
+    internal static unsafe void SetGraphEditorButtonUi(ViperGraphObjectModelWrapper.@GraphObjectModelWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean enableButton)
+    {
+        GetGraphObjectModel((am*)(*((System.Int64*)(self)))).@SetGraphEditorButtonUi(enableButton);
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.Serialization.@Node GetNode(bw* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.Serialization.@Node node;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        node = (ViperEngine.Serialization.@Node)(handle.Target);
+        return node;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeNode(bw* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.Serialization.@Socket GetSocket(bx* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.Serialization.@Socket socket;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        socket = (ViperEngine.Serialization.@Socket)(handle.Target);
+        return socket;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeSocket(bx* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.Serialization.@Slot GetSlot(bz* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.Serialization.@Slot slot;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        slot = (ViperEngine.Serialization.@Slot)(handle.Target);
+        return slot;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeSlot(bz* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ViperEngine.Serialization.@Connection GetConnection(ca* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        ViperEngine.Serialization.@Connection connection;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        connection = (ViperEngine.Serialization.@Connection)(handle.Target);
+        return connection;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeConnection(ca* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    internal static unsafe void ResetNode(msclr.@bs* self, ViperEngine.Serialization.@Node _new_ptr)
+    {
+        // Setting the same node again is a no-op, which keeps a live node from being disposed.
+        if ((object)GetNode((bw*)(self)) != (object)_new_ptr)
+        {
+            System.Boolean hasCurrent = (object)GetNode((bw*)(self)) != null;
+            if (hasCurrent)
+            {
+                System.IDisposable disposable = ((object)GetNode((bw*)(self))) as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            // The new node goes into the existing handle. The handle value kept in the cell does
+            // not change.
+            SetNode((bw*)(self), _new_ptr);
+        }
+    }
+
+    internal static unsafe void ResetSocket(msclr.@bt* self, ViperEngine.Serialization.@Socket _new_ptr)
+    {
+        // Setting the same socket again is skipped, so it is not disposed while still in use.
+        if ((object)GetSocket((bx*)(self)) != (object)_new_ptr)
+        {
+            System.Boolean hasCurrent = (object)GetSocket((bx*)(self)) != null;
+            if (hasCurrent)
+            {
+                System.IDisposable disposable = ((object)GetSocket((bx*)(self))) as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            SetSocket((bx*)(self), _new_ptr);
+        }
+    }
+
+    internal static unsafe void ResetSlot(msclr.@bu* self, ViperEngine.Serialization.@Slot _new_ptr)
+    {
+        // Setting the same slot again is skipped, so it is not disposed while still in use.
+        if ((object)GetSlot((bz*)(self)) != (object)_new_ptr)
+        {
+            System.Boolean hasCurrent = (object)GetSlot((bz*)(self)) != null;
+            if (hasCurrent)
+            {
+                System.IDisposable disposable = ((object)GetSlot((bz*)(self))) as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            SetSlot((bz*)(self), _new_ptr);
+        }
+    }
+
+    internal static unsafe void ResetConnection(msclr.@bv* self, ViperEngine.Serialization.@Connection _new_ptr)
+    {
+        // Setting the same connection again is skipped, so it is not disposed while still in use.
+        if ((object)GetConnection((ca*)(self)) != (object)_new_ptr)
+        {
+            System.Boolean hasCurrent = (object)GetConnection((ca*)(self)) != null;
+            if (hasCurrent)
+            {
+                System.IDisposable disposable = ((object)GetConnection((ca*)(self))) as System.IDisposable;
+                if (disposable != null)
+                    disposable.Dispose();
+            }
+            SetConnection((ca*)(self), _new_ptr);
+        }
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe bw* SetNode(bw* self, ViperEngine.Serialization.@Node t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe bx* SetSocket(bx* self, ViperEngine.Serialization.@Socket t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe bz* SetSlot(bz* self, ViperEngine.Serialization.@Slot t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe ca* SetConnection(ca* self, ViperEngine.Serialization.@Connection t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        handle.Target = t;
+        return self;
+    }
+
+    internal static unsafe void ReleaseReference(std.@ce* self)
+    {
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void ReleaseReference(std.@cd* self)
+    {
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void ReleaseReference(std.@cc* self)
+    {
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void ReleaseReference(std.@cb* self)
+    {
+        ReleaseRefCount((std.@_Ref_count_base*)(self));
+    }
+
+    internal static unsafe void* DeleteString(std.@y* self, System.UInt32 flags)
+    {
+        // The string's contents are destroyed first. Bit 0 of flags then decides whether its
+        // 32-byte object is freed too.
+        DestroyString(self);
+        if ((flags & 1) != 0)
+            @delete(self, 32);
+        return self;
+    }
+
+    internal static unsafe void* DeleteNodePointer(std.@bq* self, System.UInt32 flags)
+    {
+        // The node pointer's reference is released first. Bit 0 of flags then decides whether its
+        // 16-byte storage is freed.
+        DestroyNodePointer(self);
+        if ((flags & 1) != 0)
+            @delete(self, 16);
+        return self;
+    }
+
+    internal static unsafe void* DeleteConnectionPointer(std.@bo* self, System.UInt32 flags)
+    {
+        // The connection pointer's reference is released first. Bit 0 of flags then decides
+        // whether its 16-byte storage is freed.
+        DestroyConnectionPointer(self);
+        if ((flags & 1) != 0)
+            @delete(self, 16);
+        return self;
+    }
+
+    internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException)
+    {
+        throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+    }
+
+    internal static void ThrowModuleLoadException(System.String errorMessage)
+    {
+        throw new e.ModuleLoadException(errorMessage);
+    }
+
+    internal static void ThrowModuleLoadException(System.String errorMessage, System.Exception innerException)
+    {
+        throw new e.ModuleLoadException(errorMessage, innerException);
+    }
+
+    internal static void RegisterModuleUninitializer(System.EventHandler handler)
+    {
+        // The handler is added to the module uninitializer so that DomainUnload runs when the
+        // module unloads.
+        e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean __scrt_is_safe_for_managed_code()
+    {
+        System.Int32 result;
+        // Managed code is only allowed once the native DLL entry reason is greater than 1. Reasons
+        // 0 and 1 give false.
+        if ((@__scrt_native_dllmain_reason > 1u))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result != 0;
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe System.Int32 NoOpCallback(void* cookie)
+    {
+        // The call keeps the method from being empty. It has no effect on any object used here.
+        // The return value of 0 is the callback result.
+        System.GC.KeepAlive(2147483647);
+        return 0;
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean NeedsInitialization()
+    {
+        System.Int32 result;
+        // Initialization is needed in either of two cases. The first is when vg holds and mk is
+        // not yet set. The second is when vh holds, mq is not yet set, and native startup is still
+        // in state 0.
+        if (((System.Boolean)(vg()) && !mk) || ((System.Boolean)(vh()) && !mq && ((System.Int32)__scrt_current_native_startup_state == 0)))
+        {
+            result = 1;
+        }
+        else
+        {
+            result = 0;
+        }
+        return result != 0;
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean HasNativeState()
+    {
+        // mi is returned as the native-state indicator.
+        return (System.Boolean)(mi);
+    }
+
+    internal static void ResetInitialized()
+    {
+        // This clears the flag that DomainUnload tests. It must not be called while the module is
+        // being unloaded.
+        initialized = (System.Int32)(0);
+    }
+
+    internal static void ResetUninitialized()
+    {
+        // Setting this back to 0 lets DomainUnload run its teardown again.
+        uninitialized = (System.Int32)(0);
+    }
+
+    internal static void ResetDefaultDomainFlag()
+    {
+        defaultDomainFlag = (System.Boolean)(default(System.Boolean));
+    }
+
+    internal static void ResetInitProgressA()
+    {
+        // Each progress field is reset to its zero value, independently of the others.
+        initProgressA = (e.Progress)(0);
+    }
+
+    internal static void ResetInitProgressB()
+    {
+        initProgressB = (e.Progress)(0);
+    }
+
+    internal static void ResetInitProgressC()
+    {
+        initProgressC = (e.Progress)(0);
+    }
+
+    internal static void ResetInitProgressD()
+    {
+        initProgressD = (e.Progress)(0);
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* self)
+    {
+        // The message is set before the work, so a throw from vk is reported with this stage's
+        // text.
+        SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+        vk();
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe void RegisterUnloadEvents(e.LanguageSupport* self)
+    {
+        // The message is set first so that a failure while registering the handler is reported as
+        // an unload-event failure.
+        SetMessage((ci*)(self), "The C++ module failed to load during registration for the unload events.\n");
+        // DomainUnload is protected against repeat calls by the uninitialized flag, so several
+        // unload events lead to one teardown.
+        RegisterModuleUninitializer(new System.EventHandler(DomainUnload));
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static void RunAppExitCallback()
+    {
+        // Both the domain-unload path and the cleanup path call this to run the app exit
+        // callbacks.
+        _app_exit_callback();
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe System.Int32 UninitializeDefaultDomain(void* cookie)
+    {
+        // The exit callback runs first. The flags are cleared afterwards, so callbacks still
+        // observe the module as initialized.
+        _exit_callback();
+        mk = (System.Boolean)(default(System.Boolean));
+        // Native CRT teardown runs only when mn was set. It also resets the native startup state
+        // to 0, so a later load starts from scratch.
+        if (mn)
+        {
+            _cexit();
+            __scrt_current_native_startup_state = (__scrt_native_startup_state)0;
+            mn = (System.Boolean)(default(System.Boolean));
+        }
+        mq = (System.Boolean)(default(System.Boolean));
+        return 0;
+    }
+
+    [System.Runtime.ConstrainedExecution.PrePrepareMethodAttribute()]
+    [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCriticalAttribute]
+    internal static void DomainUnload(System.Object sender, System.EventArgs e)
+    {
+        // Only the first unload after a successful initialization gets past this test. The
+        // exchange sets the flag to 1 and returns the old value, so a second DomainUnload call
+        // returns early. Without it, the exit callbacks would run twice and the shared counter
+        // would be decremented twice.
+        if (((initialized != 0) && (System.Threading.Interlocked.Exchange(ref uninitialized, 1) == 0)))
+        {
+            // The decrement happens before the exit callback runs, but its result is only acted on
+            // afterwards. The last reference, where the counter reaches zero, triggers wb only
+            // once the callbacks are done.
+            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref ml) == 0;
+            RunAppExitCallback();
+            if (lastReference)
+            {
+                wb();
+            }
+        }
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void Cleanup(e.LanguageSupport* self, System.Exception innerException)
+    {
+        try
+        {
+            // This mirrors DomainUnload so that a failed load leaves the shared counter where it
+            // was before Initialize incremented it.
+            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref ml) == 0;
+            RunAppExitCallback();
+            if (lastReference)
+            {
+                wb();
+            }
+        }
+        catch (System.Exception ex)
+        {
+            // Any exception thrown during cleanup is wrapped together with the original load
+            // failure, so neither exception is lost.
+            ThrowNestedModuleLoadException(innerException, ex);
+        }
+        catch
+        {
+            // Exceptions that are not System.Exception arrive here. No nested exception object is
+            // available, so null is passed in its place.
+            ThrowNestedModuleLoadException(innerException, null);
+        }
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe e.LanguageSupport* ConstructLanguageSupport(e.LanguageSupport* self)
+    {
+        // The handle has to exist before Initialize calls SetMessage, which writes to that handle.
+        AllocateMessage((ci*)(self));
+        return self;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void DestroyLanguageSupport(e.LanguageSupport* self)
+    {
+        // The message handle is freed and the cell zeroed. GetMessage must not be called after
+        // this.
+        FreeMessage((ci*)(self));
+    }
+
+    [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe void Initialize(e.LanguageSupport* self)
+    {
+        System.Boolean referenceAdded;
+        referenceAdded = false;
+        // The empty try with the work in the finally makes the increment and the flag set run as a
+        // unit. They cannot be split by a thread abort, so the catch blocks always see a flag that
+        // matches the counter.
+        System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+        try
+        {
+            // This is the generic message. Later stages such as InitializeDefaultDomain and
+            // RegisterUnloadEvents replace it with their own text before doing their work.
+            SetMessage((ci*)(self), "The C++ module failed to load.\n");
+            System.Runtime.CompilerServices.RuntimeHelpers.PrepareConstrainedRegions();
+            try
+            {
+            }
+            finally
+            {
+                // The reference is counted before vy runs. This means a failure inside vy can be
+                // undone by Cleanup.
+                System.Threading.Interlocked.Increment(ref ml);
+                referenceAdded = true;
+            }
+            vy(self);
+        }
+        catch (System.Exception ex)
+        {
+            // Cleanup is only called when the counter was actually incremented. Otherwise Cleanup
+            // would decrement a reference that was never added.
+            if (referenceAdded)
+                Cleanup(self, ex);
+            // The message reported is whatever SetMessage stored last. Each load stage overwrites
+            // it, so the exception names the stage that failed.
+            ThrowModuleLoadException(GetMessage((ci*)(self)), ex);
+        }
+        catch
+        {
+            if (referenceAdded)
+                Cleanup(self, null);
+            ThrowModuleLoadException(GetMessage((ci*)(self)), null);
+        }
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe System.String GetMessage(ci* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        System.String message;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // The target is null until a stage sets a message.
+        message = (System.String)(handle.Target);
+        return message;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe ci* SetMessage(ci* self, System.String t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // The handle is reused. Only its target string changes.
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void FreeMessage(ci* self)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // The handle is freed and its cell is set to zero.
+        handle.Free();
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecuritySafeCriticalAttribute]
+    internal static unsafe ci* AllocateMessage(ci* self)
+    {
+        System.IntPtr handle;
+        // The message cell starts as a handle with a null target. SetMessage later fills it, and
+        // FreeMessage releases it.
+        handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+        *((System.Int64*)self) = (System.Int64)handle;
+        return self;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe System.ValueType GetLockHandle()
+    {
+        System.IntPtr pointer;
+        // A zero handle means no lock has been set, and null is returned rather than a GCHandle
+        // built from zero.
+        if ((lockHandle != default(void*)))
+        {
+            pointer = new System.IntPtr((void*)(lockHandle));
+            // The GCHandle is returned boxed as a ValueType, so callers must unbox it.
+            return (System.ValueType)(System.Runtime.InteropServices.GCHandle.FromIntPtr(pointer));
+        }
+        return null;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void SetLockObject(System.Object value)
+    {
+        // The stored handle is cleared before wo receives the new object, so GetLockHandle returns
+        // null in between.
+        lockHandle = default(void*);
+        wo(value);
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean IsLockCreated()
+    {
+        System.Int32 result;
+        if ((wp() == null))
+        {
+            result = 0;
+        }
+        else
+        {
+            result = 1;
+        }
+        return result != 0;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static void AddLockReference()
+    {
+        // The lock object is created lazily on the first reference, and the count is reset to 0 at
+        // that moment so it starts clean.
+        if ((!((System.Boolean)(IsLockCreated()))))
+        {
+            SetLockObject(new System.Object());
+            lockReferenceCount = (System.Int32)(0);
+        }
+        // The counter is a plain static incremented without Interlocked. Callers are expected to
+        // serialize calls to AddLockReference and RemoveLockReference.
+        lockReferenceCount = lockReferenceCount + 1;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static void RemoveLockReference()
+    {
+        // When the count reaches 0, wq is called. Each RemoveLockReference must be paired with an
+        // earlier AddLockReference, or the count goes negative and wq never runs.
+        lockReferenceCount = lockReferenceCount + -1;
+        if ((lockReferenceCount == 0))
+        {
+            wq();
+        }
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static void EnterLock()
+    {
+        // The lock object must already exist. Monitor.Enter throws on a null object, so use
+        // TryEnterLock when it may be missing.
+        System.Threading.Monitor.Enter(wp());
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static void ExitLock()
+    {
+        // The calling thread must hold the monitor, or Monitor.Exit throws.
+        System.Threading.Monitor.Exit(wp());
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean TryEnterLock()
+    {
+        System.Boolean entered;
+        entered = false;
+        // EnterLock is only attempted once the lock exists. Otherwise this returns false, and the
+        // matching TryExitLock also does nothing.
+        if ((System.Boolean)(IsLockCreated()))
+        {
+            EnterLock();
+            entered = true;
+        }
+        return (System.Boolean)(entered);
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static System.Boolean TryExitLock()
+    {
+        System.Boolean exited;
+        exited = false;
+        // The exit is skipped when no lock exists. This mirrors TryEnterLock so that enter and
+        // exit stay balanced.
+        if ((System.Boolean)(IsLockCreated()))
+        {
+            ExitLock();
+            exited = true;
+        }
+        return (System.Boolean)(exited);
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean AcquireLockReference()
+    {
+        AddLockReference();
+        // This reports whether a lock object exists after the reference was added. Callers compare
+        // the result against true.
+        return (System.Boolean)(IsLockCreated());
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static void ReleaseLockReference()
+    {
+        // Each call undoes one AcquireLockReference.
+        RemoveLockReference();
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe System.Int32 _initatexit_m()
+    {
+        System.Boolean expected;
+        System.Int32 result;
+        expected = true;
+        result = (System.Int32)(0);
+        // The exit list is only allocated if the lock reference was obtained. If not, the method
+        // returns 0 and leaves nc, ng and nd untouched.
+        if ((AcquireLockReference() == expected))
+        {
+            System.IntPtr memory;
+            // 256 bytes hold 32 entries of 8-byte function pointers, which matches the size of 32
+            // stored below.
+            memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            // The list start is kept encoded with EncodePointer. Code that reads it must call
+            // DecodePointer first.
+            nc = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+            // The end is set equal to the begin, which marks the list as empty with no callbacks
+            // registered.
+            ng = nc;
+            nd = (System.UInt64)(32);
+            result = (System.Int32)(1);
+        }
+        return (System.Int32)(result);
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe System.Int32 _initatexit_app_domain()
+    {
+        System.Boolean expected;
+        expected = true;
+        if ((AcquireLockReference() == expected))
+        {
+            System.IntPtr memory;
+            // 256 bytes hold 32 slots of 8 bytes each, matching __exit_list_size_app_domain.
+            memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            __onexitbegin_app_domain = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+            // Begin and end point to the same place, so the app-domain exit list starts empty. The
+            // end pointer is copied from the begin pointer while that is still encoded.
+            __onexitend_app_domain = (delegate*<void>*)(__onexitbegin_app_domain);
+            __exit_list_size_app_domain = (System.UInt64)(32);
+        }
+        // This returns 1 even when the lock reference could not be acquired, unlike _initatexit_m,
+        // which returns 0 in that case.
+        return 1;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static System.ModuleHandle GetThisModuleHandle()
+    {
+        // The handle comes from the module that defines the ThisModule type. Tokens resolved
+        // against it must come from that module.
+        return typeof(e.ThisModule).@Module.@ModuleHandle;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    internal static unsafe delegate*<void*> ResolveFunctionPointer(delegate*<void*> methodToken)
+    {
+        System.IntPtr functionPointer;
+        System.RuntimeMethodHandle runtimeMethodHandle;
+        System.ModuleHandle moduleHandle;
+        moduleHandle = (System.ModuleHandle)(GetThisModuleHandle());
+        // The function pointer value carries a metadata token, not an address. It is resolved
+        // against this module's handle to get callable code.
+        runtimeMethodHandle = moduleHandle.@ResolveMethodHandle((System.Int32)(nint)methodToken);
+        functionPointer = runtimeMethodHandle.@GetFunctionPointer();
+        return (delegate*<void*>)(functionPointer.ToPointer());
+    }
+}
