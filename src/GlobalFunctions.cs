@@ -21,8 +21,10 @@ internal partial class GlobalFunctions
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
     internal static e.Progress initProgressC;
 
+    // Mono cannot compile code that touches a pointer-to-function-pointer type, so the encoded
+    // list pointers are kept as void*.
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static unsafe delegate*<void>* __onexitend_app_domain;
+    internal static unsafe void* __onexitend_app_domain;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
     internal static unsafe void* lockHandle;
@@ -34,19 +36,55 @@ internal partial class GlobalFunctions
     internal static System.UInt64 __exit_list_size_app_domain;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static unsafe delegate*<void>* __onexitbegin_app_domain;
+    internal static unsafe void* __onexitbegin_app_domain;
 
-    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", EntryPoint = "DecodePointer")]
+    // How many appdomains hold the module. The last one to let go tears down the default domain.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Int32 ml;
+
+    // mk: the per-process start-up is done. mq: the native start-up is done. mn: the native
+    // start-up ran from this module's own start, so the module also runs the native teardown.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean mk;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean mq;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean mn;
+
+    // The module keeps native state (its exit lists, native memory), so it has native start-up
+    // work to run.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean mi = true;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static __scrt_native_startup_state __scrt_current_native_startup_state;
+
+    // No native DLL entry point runs here, so the reason is the one that means none was given.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.UInt32 __scrt_native_dllmain_reason = System.UInt32.MaxValue;
+
+    // The process exit list: its begin and end, both kept encoded as the domain's are, and its room
+    // in entries.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static unsafe void* nc;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static unsafe void* ng;
+
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.UInt64 nd;
+
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCriticalAttribute]
-    public static extern unsafe void* DecodePointer(void* _Ptr);
+    public static unsafe partial void* DecodePointer(void* _Ptr);
 
-    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", EntryPoint = "EncodePointer")]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     [System.Security.SecurityCriticalAttribute]
-    public static extern unsafe void* EncodePointer(void* _Ptr);
+    public static unsafe partial void* EncodePointer(void* _Ptr);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -54,7 +92,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void ReleaseRefCount(std.@_Ref_count_base* self);
+    internal static unsafe partial void ReleaseRefCount(std.@_Ref_count_base* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -110,7 +148,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void DestroyString(std.@y* self);
+    internal static unsafe partial void DestroyString(std.@y* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -118,7 +156,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe std.@y* ConstructString(std.@y* self, char* text);
+    internal static unsafe partial std.@y* ConstructString(std.@y* self, char* text);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -134,11 +172,11 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void DestroyStringBuffer(std.@ak._Bxty* self);
+    internal static unsafe partial void DestroyStringBuffer(std.@ak._Bxty* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void DestroyStringBuffer(std.@al._Bxty* self);
+    internal static unsafe partial void DestroyStringBuffer(std.@al._Bxty* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -164,12 +202,12 @@ internal partial class GlobalFunctions
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void* Allocate(System.UInt64 size);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("core.dll", EntryPoint = "DestroyWStr", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void DestroyWStr(WStr* self);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("core.dll", EntryPoint = "GetWStrData", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe char* GetWStrData(WStr* self);
@@ -184,16 +222,15 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void @delete(void* memory, System.UInt64 size);
+    internal static unsafe partial void @delete(void* memory, System.UInt64 size);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe System.Int32 wcscpy_s(char* destination, System.UInt64 size, char* source);
+    internal static unsafe partial System.Int32 wcscpy_s(char* destination, System.UInt64 size, char* source);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void* @new(System.UInt64 size);
+    internal static unsafe partial void* @new(System.UInt64 size);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -238,7 +275,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void DestroyNodePointer(std.@bq* self);
+    internal static unsafe partial void DestroyNodePointer(std.@bq* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -266,7 +303,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe void DestroyConnectionPointer(std.@bo* self);
+    internal static unsafe partial void DestroyConnectionPointer(std.@bo* self);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -286,7 +323,7 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe std.@bo* ConstructConnectionPointer(std.@bo* self, ViperGraphObjectModelWrapper.@ConnectionWrapper* value);
+    internal static unsafe partial std.@bo* ConstructConnectionPointer(std.@bo* self, ViperGraphObjectModelWrapper.@ConnectionWrapper* value);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
@@ -294,18 +331,18 @@ internal partial class GlobalFunctions
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal static extern unsafe std.@bq* ConstructNodePointer(std.@bq* self, ViperGraphObjectModelWrapper.@NodeWrapper* value);
+    internal static unsafe partial std.@bq* ConstructNodePointer(std.@bq* self, ViperGraphObjectModelWrapper.@NodeWrapper* value);
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void @delete(void* memory);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", EntryPoint = "__std_exception_copy", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void __std_exception_copy(__std_exception_data* source, __std_exception_data* destination);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", EntryPoint = "__std_exception_destroy", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void __std_exception_destroy(__std_exception_data* data);
@@ -314,17 +351,16 @@ internal partial class GlobalFunctions
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe void* _getFiberPtrId();
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
-    internal extern static void _cexit();
+    internal static partial void _cexit();
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("KERNEL32.dll", EntryPoint = "Sleep", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern static void Sleep(System.UInt32 milliseconds);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("api-ms-win-crt-runtime-l1-1-0.dll", EntryPoint = "abort", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern static void abort();
@@ -333,12 +369,12 @@ internal partial class GlobalFunctions
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern static void __security_init_cookie();
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("VCRUNTIME140.dll", EntryPoint = "__FrameUnwindFilter", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal static extern unsafe System.Int32 __FrameUnwindFilter(_EXCEPTION_POINTERS* exceptionPointers);
 
-    [System.Runtime.InteropServices.DllImportAttribute("", EntryPoint = "", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
+    [System.Runtime.InteropServices.DllImportAttribute("api-ms-win-crt-runtime-l1-1-0.dll", EntryPoint = "terminate", CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl, SetLastError = true)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     internal extern static void terminate();
@@ -362,6 +398,51 @@ internal partial class GlobalFunctions
         System.Text.StringBuilder stringBuilder = (System.Text.StringBuilder)(new System.Text.StringBuilder());
         Viper3dsMaxBridge.Main.ReloadOperatorsWithMessages((System.Text.StringBuilder)stringBuilder);
         nk((System.Text.StringBuilder)stringBuilder, (char**)errorLog);
+    }
+
+    internal static unsafe void nk(System.Text.StringBuilder messages, char** errorLog)
+    {
+        System.String text;
+        System.UInt64 size;
+        char* copy;
+        // The text is copied into native memory that outlives this call, NUL included. The caller
+        // frees it with @delete.
+        text = messages.ToString();
+        size = (System.UInt64)text.Length + 1;
+        copy = (char*)(@new(size * 2));
+        fixed (char* source = text)
+        {
+            wcscpy_s(copy, size, source);
+        }
+        *errorLog = copy;
+    }
+
+    /// <summary>
+    /// Makes the 8-byte private block of a wrapper, as ConstructPortWrapper does: a GCHandle with
+    /// no target yet. When @new gives null, so does this, and the wrappers' null checks allow for it.
+    /// </summary>
+    internal static unsafe void* AllocateHandleCell()
+    {
+        void* memory;
+        memory = @new(8);
+        System.Boolean normalOperation;
+        normalOperation = false;
+        try
+        {
+            if ((memory != null))
+            {
+                System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
+                *((System.Int64*)memory) = (System.Int64)handle;
+            }
+            normalOperation = true;
+        }
+        finally
+        {
+            // As in ConstructPortWrapper, the block is freed only when the handle could not be made.
+            if (!normalOperation)
+                @delete(memory, 8);
+        }
+        return memory;
     }
 
     internal static unsafe Viper3dsMaxBridge.@ViperPortWrapper* ConstructPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self)
@@ -547,6 +628,20 @@ internal partial class GlobalFunctions
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecurityCriticalAttribute]
+    internal static unsafe ad* SetViperPort(ad* self, ViperEngine.@ViperPort t)
+    {
+        nint pointer;
+        System.Runtime.InteropServices.GCHandle handle;
+        pointer = new System.IntPtr(*((System.Int64*)(self)));
+        handle = (System.Runtime.InteropServices.GCHandle)(pointer);
+        // This attaches the port to the handle that ConstructPortWrapper made, so the handle value
+        // stored in the cell stays the same.
+        handle.Target = t;
+        return self;
+    }
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Security.SecurityCriticalAttribute]
     internal static unsafe void FreeViperPort(ad* self)
     {
         nint pointer;
@@ -632,6 +727,14 @@ internal partial class GlobalFunctions
         }
     }
 
+    internal static unsafe void pr(msclr.@ae* self)
+    {
+        // Resetting to null disposes the model when it is IDisposable. Only then is the handle
+        // freed.
+        ResetGraphObjectModel(self, null);
+        FreeGraphObjectModel((am*)(self));
+    }
+
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecurityCriticalAttribute]
     internal static unsafe am* SetGraphObjectModel(am* self, ViperEngine.Serialization.@GraphObjectModel t)
@@ -642,6 +745,27 @@ internal partial class GlobalFunctions
         handle = (System.Runtime.InteropServices.GCHandle)(pointer);
         handle.Target = t;
         return self;
+    }
+
+    internal static unsafe Viper3dsMaxBridge.@ViperOperatorWrapper* ConstructOperatorWrapper(Viper3dsMaxBridge.@ViperOperatorWrapper* self)
+    {
+        // The wrapper's first 8 bytes point to its private cell, as for a port. SetViperOp attaches
+        // the op to the cell's handle later.
+        *((System.Int64*)(self)) = (System.Int64)(AllocateHandleCell());
+        return self;
+    }
+
+    internal static unsafe void oo(Viper3dsMaxBridge.@ViperOperatorWrapper* self)
+    {
+        ac* wrapperPrivate;
+        // As in DestroyPortWrapper, the handle is freed before the block that holds it.
+        wrapperPrivate = (ac*)(*((System.Int64*)(self)));
+        if ((wrapperPrivate != null))
+        {
+            FreeViperOp(wrapperPrivate);
+            @delete(wrapperPrivate, 8);
+        }
+        *((System.Int64*)self) = (System.Int64)(default(System.UInt64));
     }
 
     internal static unsafe void* DeleteOperatorWrapper(Viper3dsMaxBridge.@ViperOperatorWrapper* self, System.UInt32 flags)
@@ -675,6 +799,59 @@ internal partial class GlobalFunctions
         DestroyPortWrapper(self);
         if ((flags & 1) != 0)
             @delete(self, 8);
+        return self;
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate* ConstructGraphObjectModelWrapperPrivate(ViperEngine.Serialization.@GraphObjectModel model)
+    {
+        ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate* wrapperPrivate;
+        // The model goes into the handle of a new private block, which ConstructGraphObjectModelWrapper
+        // then takes.
+        wrapperPrivate = (ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate*)(AllocateHandleCell());
+        if ((wrapperPrivate != null))
+            ResetGraphObjectModel((msclr.@ae*)(wrapperPrivate), model);
+        return wrapperPrivate;
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@NodeWrapper* ConstructNodeWrapper(ViperGraphObjectModelWrapper.@NodeWrapper* self, ViperEngine.Serialization.@Node node)
+    {
+        msclr.@bs* wrapperPrivate;
+        // Each graph wrapper is 8 bytes that point to a private block whose handle holds the engine
+        // object.
+        wrapperPrivate = (msclr.@bs*)(AllocateHandleCell());
+        if ((wrapperPrivate != null))
+            ResetNode(wrapperPrivate, node);
+        *((System.Int64*)(self)) = (System.Int64)wrapperPrivate;
+        return self;
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@SlotWrapper* ConstructSlotWrapper(ViperGraphObjectModelWrapper.@SlotWrapper* self, ViperEngine.Serialization.@Slot slot)
+    {
+        msclr.@bu* wrapperPrivate;
+        wrapperPrivate = (msclr.@bu*)(AllocateHandleCell());
+        if ((wrapperPrivate != null))
+            ResetSlot(wrapperPrivate, slot);
+        *((System.Int64*)(self)) = (System.Int64)wrapperPrivate;
+        return self;
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@SocketWrapper* ConstructSocketWrapper(ViperGraphObjectModelWrapper.@SocketWrapper* self, ViperEngine.Serialization.@Socket socket)
+    {
+        msclr.@bt* wrapperPrivate;
+        wrapperPrivate = (msclr.@bt*)(AllocateHandleCell());
+        if ((wrapperPrivate != null))
+            ResetSocket(wrapperPrivate, socket);
+        *((System.Int64*)(self)) = (System.Int64)wrapperPrivate;
+        return self;
+    }
+
+    internal static unsafe ViperGraphObjectModelWrapper.@ConnectionWrapper* ConstructConnectionWrapper(ViperGraphObjectModelWrapper.@ConnectionWrapper* self, ViperEngine.Serialization.@Connection connection)
+    {
+        msclr.@bv* wrapperPrivate;
+        wrapperPrivate = (msclr.@bv*)(AllocateHandleCell());
+        if ((wrapperPrivate != null))
+            ResetConnection(wrapperPrivate, connection);
+        *((System.Int64*)(self)) = (System.Int64)wrapperPrivate;
         return self;
     }
 
@@ -1020,6 +1197,31 @@ internal partial class GlobalFunctions
         }
     }
 
+    internal static unsafe void tu(msclr.@bs* self)
+    {
+        // Each owned object is let go as pr does for the model: reset to null, then the handle freed.
+        ResetNode(self, null);
+        FreeNode((bw*)(self));
+    }
+
+    internal static unsafe void tv(msclr.@bt* self)
+    {
+        ResetSocket(self, null);
+        FreeSocket((bx*)(self));
+    }
+
+    internal static unsafe void tw(msclr.@bu* self)
+    {
+        ResetSlot(self, null);
+        FreeSlot((bz*)(self));
+    }
+
+    internal static unsafe void tx(msclr.@bv* self)
+    {
+        ResetConnection(self, null);
+        FreeConnection((ca*)(self));
+    }
+
     [System.Security.SecurityCriticalAttribute]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static unsafe bw* SetNode(bw* self, ViperEngine.Serialization.@Node t)
@@ -1186,6 +1388,21 @@ internal partial class GlobalFunctions
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean vg()
+    {
+        // Per-process start-up work is there in a module that keeps native state.
+        return (System.Boolean)(mi);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+    internal static System.Boolean vh()
+    {
+        // So is native start-up work: the native state has to be set up before managed code uses
+        // it.
+        return (System.Boolean)(mi);
+    }
+
+    [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static System.Boolean HasNativeState()
     {
         // mi is returned as the native-state indicator.
@@ -1241,6 +1458,48 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
+    internal static void vk()
+    {
+        // The per-process part is marked done. The native part runs here only while no one else
+        // has started it, and mn records that this module did, so that it also tears it down.
+        if ((System.Boolean)(vg()))
+            mk = true;
+        if ((System.Boolean)(vh()) && ((System.Int32)__scrt_current_native_startup_state == 0))
+        {
+            mq = true;
+            mn = true;
+            __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
+        }
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void vy(e.LanguageSupport* self)
+    {
+        // The stages run in order, each setting its message before its work, so that a failure
+        // names the stage. The progress fields show how far each stage got.
+        defaultDomainFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
+        initProgressA = e.Progress.Started;
+        if (defaultDomainFlag && (System.Boolean)(NeedsInitialization()))
+            InitializeDefaultDomain(self);
+        initProgressA = e.Progress.Finished;
+        // The process exit list is made once per process; a later load keeps the one there is.
+        SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the process exit list.\n");
+        initProgressB = e.Progress.Started;
+        if ((nc == null))
+            _initatexit_m();
+        initProgressB = e.Progress.Finished;
+        SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the appdomain exit list.\n");
+        initProgressC = e.Progress.Started;
+        _initatexit_app_domain();
+        initProgressC = e.Progress.Finished;
+        initProgressD = e.Progress.Started;
+        RegisterUnloadEvents(self);
+        initProgressD = e.Progress.Finished;
+        // DomainUnload tears down only a module that finished loading.
+        initialized = (System.Int32)(1);
+    }
+
+    [System.Security.SecurityCriticalAttribute]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static unsafe void RegisterUnloadEvents(e.LanguageSupport* self)
     {
@@ -1258,6 +1517,49 @@ internal partial class GlobalFunctions
         // Both the domain-unload path and the cleanup path call this to run the app exit
         // callbacks.
         _app_exit_callback();
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void wb()
+    {
+        // The last appdomain has let go of the module, so the process-wide part is torn down.
+        UninitializeDefaultDomain(null);
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void _app_exit_callback()
+    {
+        RunExitList(ref __onexitbegin_app_domain, ref __onexitend_app_domain, ref __exit_list_size_app_domain);
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void _exit_callback()
+    {
+        RunExitList(ref nc, ref ng, ref nd);
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void RunExitList(ref void* encodedBegin, ref void* encodedEnd, ref System.UInt64 size)
+    {
+        void** begin;
+        void** end;
+        // A list that was never made, or that has run already, has nothing to run or free.
+        if ((encodedBegin == null))
+            return;
+        begin = (void**)(DecodePointer(encodedBegin));
+        end = (void**)(DecodePointer(encodedEnd));
+        // The callbacks run from the last registered to the first, each stored encoded.
+        while ((end > begin))
+        {
+            end = end - 1;
+            ((delegate*<void>)(DecodePointer(*end)))();
+        }
+        System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
+        encodedBegin = null;
+        encodedEnd = null;
+        size = (System.UInt64)(0);
+        // The list held the lock reference that its _initatexit took.
+        ReleaseLockReference();
     }
 
     [System.Security.SecurityCriticalAttribute]
@@ -1330,6 +1632,16 @@ internal partial class GlobalFunctions
             // available, so null is passed in its place.
             ThrowNestedModuleLoadException(innerException, null);
         }
+    }
+
+    [System.Security.SecuritySafeCriticalAttribute]
+    static unsafe GlobalFunctions()
+    {
+        // The module starts before any of its functions runs, as the module's constructor did.
+        e.LanguageSupport languageSupport = default(e.LanguageSupport);
+        ConstructLanguageSupport(&languageSupport);
+        Initialize(&languageSupport);
+        DestroyLanguageSupport(&languageSupport);
     }
 
     [System.Security.SecurityCriticalAttribute]
@@ -1444,6 +1756,36 @@ internal partial class GlobalFunctions
         handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
         *((System.Int64*)self) = (System.Int64)handle;
         return self;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void wo(System.Object value)
+    {
+        // The lock object is kept alive by a GCHandle, whose value lockHandle holds.
+        lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static System.Object wp()
+    {
+        System.ValueType handle;
+        handle = GetLockHandle();
+        if ((handle == null))
+            return null;
+        return ((System.Runtime.InteropServices.GCHandle)(handle)).Target;
+    }
+
+    [System.Security.SecurityCriticalAttribute]
+    internal static unsafe void wq()
+    {
+        System.ValueType handle;
+        // The handle is freed and lockHandle cleared, so IsLockCreated sees no lock afterwards.
+        handle = GetLockHandle();
+        if ((handle != null))
+        {
+            ((System.Runtime.InteropServices.GCHandle)(handle)).Free();
+            lockHandle = default(void*);
+        }
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
