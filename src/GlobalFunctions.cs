@@ -417,32 +417,13 @@ internal partial class GlobalFunctions
         *errorLog = copy;
     }
 
-    /// <summary>
-    /// Makes the 8-byte private block of a wrapper, as ConstructPortWrapper does: a GCHandle with
-    /// no target yet. When @new gives null, so does this, and the wrappers' null checks allow for it.
-    /// </summary>
     internal static unsafe void* AllocateHandleCell()
     {
-        void* memory;
-        memory = @new(8);
-        System.Boolean normalOperation;
-        normalOperation = false;
-        try
-        {
-            if ((memory != null))
-            {
-                System.IntPtr handle = (System.IntPtr)System.Runtime.InteropServices.GCHandle.Alloc(null);
-                *((System.Int64*)memory) = (System.Int64)handle;
-            }
-            normalOperation = true;
-        }
-        finally
-        {
-            // As in ConstructPortWrapper, the block is freed only when the handle could not be made.
-            if (!normalOperation)
-                @delete(memory, 8);
-        }
-        return memory;
+        void* wrapperPrivate;
+        // Every wrapper's private block is the port wrapper's: an 8-byte cell holding a GCHandle
+        // with no target yet, or null when @new gives none. ConstructPortWrapper makes it.
+        ConstructPortWrapper((Viper3dsMaxBridge.@ViperPortWrapper*)(&wrapperPrivate));
+        return wrapperPrivate;
     }
 
     internal static unsafe Viper3dsMaxBridge.@ViperPortWrapper* ConstructPortWrapper(Viper3dsMaxBridge.@ViperPortWrapper* self)

@@ -1,5 +1,6 @@
 namespace Viper3dsMaxBridge
 {
+    /// <summary>The bridge's side of the operators: the set it loaded from the engine's classes.</summary>
     internal static class Main
     {
         /// <summary>The operators that the last reload built, one of each operator class.</summary>

@@ -1,5 +1,6 @@
 namespace Viper3dsMaxBridge
 {
+    /// <summary>The bridge's side of the engine's tools and packages.</summary>
     internal static class Wrapper
     {
         /// <summary>

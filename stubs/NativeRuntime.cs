@@ -39,20 +39,12 @@ internal partial class GlobalFunctions
     internal static unsafe partial System.Int32 wcscpy_s(char* destination, System.UInt64 size, char* source)
     {
         System.UInt64 length;
-        // EINVAL without a destination; otherwise a failed copy leaves it an empty string.
-        if ((destination == null) || (size == 0))
-            return 22;
-        if (source == null)
-        {
-            *destination = '\0';
-            return 22;
-        }
         length = 0;
         while (source[length] != '\0')
             length = length + 1;
         if (length >= size)
         {
-            // ERANGE: the text and its NUL do not fit.
+            // ERANGE: the text and its NUL do not fit, and the destination is left an empty string.
             *destination = '\0';
             return 34;
         }
@@ -147,7 +139,7 @@ internal partial class GlobalFunctions
         return (std.@bo*)(ConstructSharedPointer(self, value, &DeleteOwnedConnectionWrapper));
     }
 
-    internal static unsafe partial void DestroyNodePointer(std.@bq* self)
+    private static unsafe void DestroySharedPointer(void* self)
     {
         std.@_Ref_count_base* controlBlock;
         // An empty pointer has no control block and owns nothing.
@@ -156,12 +148,14 @@ internal partial class GlobalFunctions
             ReleaseRefCount(controlBlock);
     }
 
+    internal static unsafe partial void DestroyNodePointer(std.@bq* self)
+    {
+        DestroySharedPointer(self);
+    }
+
     internal static unsafe partial void DestroyConnectionPointer(std.@bo* self)
     {
-        std.@_Ref_count_base* controlBlock;
-        controlBlock = *((std.@_Ref_count_base**)((System.Byte*)self + 8));
-        if (controlBlock != null)
-            ReleaseRefCount(controlBlock);
+        DestroySharedPointer(self);
     }
 
     private static unsafe void DeleteOwnedNodeWrapper(void* wrapper)
