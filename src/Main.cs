@@ -28,7 +28,8 @@ namespace Viper3dsMaxBridge
                 }
                 foreach (System.Type type in types)
                 {
-                    if ((type == null) || type.IsAbstract || !typeof(ViperEngine.ViperOp).IsAssignableFrom(type))
+                    // An open generic class is not concrete: only its closed forms can be made.
+                    if ((type == null) || type.IsAbstract || type.ContainsGenericParameters || !typeof(ViperEngine.ViperOp).IsAssignableFrom(type))
                         continue;
                     try
                     {

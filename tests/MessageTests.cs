@@ -10,6 +10,11 @@ public sealed class FailingOperator : ViperEngine.ViperOp
     }
 }
 
+// A generic operator class is a base for the closed ones, not an operator of its own.
+public class TypedOperator<T> : ViperEngine.ViperOp
+{
+}
+
 public unsafe class MessageTests
 {
     // The bridge hands over native text; the caller reads it and frees it.
