@@ -387,20 +387,21 @@ internal partial class GlobalFunctions
         // it, and the builder that ends up in the variable is the one handed on.
         stringBuilder = (System.Text.StringBuilder)(new System.Text.StringBuilder());
         Viper3dsMaxBridge.Wrapper.EvaluateAllToolsAndPackages(ref stringBuilder);
-        // nk receives the collected text together with the caller's errorLog out-pointer.
-        nk((System.Text.StringBuilder)stringBuilder, (char**)errorLog);
+        // CopyMessagesToErrorLog receives the collected text together with the caller's errorLog
+        // out-pointer.
+        CopyMessagesToErrorLog(stringBuilder, errorLog);
     }
 
     internal static unsafe void ReloadOperators(char** errorLog)
     {
-        // ReloadOperatorsWithMessages fills this builder with messages. nk then passes them out
-        // through errorLog.
+        // ReloadOperatorsWithMessages fills this builder with messages. CopyMessagesToErrorLog then
+        // passes them out through errorLog.
         System.Text.StringBuilder stringBuilder = (System.Text.StringBuilder)(new System.Text.StringBuilder());
         Viper3dsMaxBridge.Main.ReloadOperatorsWithMessages((System.Text.StringBuilder)stringBuilder);
-        nk((System.Text.StringBuilder)stringBuilder, (char**)errorLog);
+        CopyMessagesToErrorLog(stringBuilder, errorLog);
     }
 
-    internal static unsafe void nk(System.Text.StringBuilder messages, char** errorLog)
+    internal static unsafe void CopyMessagesToErrorLog(System.Text.StringBuilder messages, char** errorLog)
     {
         System.String text;
         System.UInt64 size;
@@ -708,7 +709,7 @@ internal partial class GlobalFunctions
         }
     }
 
-    internal static unsafe void pr(msclr.@ae* self)
+    internal static unsafe void ReleaseGraphObjectModel(msclr.@ae* self)
     {
         // Resetting to null disposes the model when it is IDisposable. Only then is the handle
         // freed.
@@ -736,7 +737,7 @@ internal partial class GlobalFunctions
         return self;
     }
 
-    internal static unsafe void oo(Viper3dsMaxBridge.@ViperOperatorWrapper* self)
+    internal static unsafe void DestroyOperatorWrapper(Viper3dsMaxBridge.@ViperOperatorWrapper* self)
     {
         ac* wrapperPrivate;
         // As in DestroyPortWrapper, the handle is freed before the block that holds it.
@@ -751,9 +752,9 @@ internal partial class GlobalFunctions
 
     internal static unsafe void* DeleteOperatorWrapper(Viper3dsMaxBridge.@ViperOperatorWrapper* self, System.UInt32 flags)
     {
-        // oo tears down the wrapper's contents. Bit 0 of flags decides whether the 56 bytes of the
-        // wrapper itself are also freed.
-        oo(self);
+        // DestroyOperatorWrapper tears down the wrapper's contents. Bit 0 of flags decides whether the
+        // 56 bytes of the wrapper itself are also freed.
+        DestroyOperatorWrapper(self);
         // Bit 0 clear means the destructor is being run on storage that is owned elsewhere, so the
         // memory is not freed.
         if ((flags & 1) != 0)
@@ -844,8 +845,9 @@ internal partial class GlobalFunctions
         wrapperPrivate = (ViperGraphObjectModelWrapper.@ConnectionWrapperPrivate*)(*((System.Int64*)(self)));
         if ((wrapperPrivate != null))
         {
-            // tx releases what the private cell holds before the 8-byte block is freed.
-            tx((msclr.@bv*)(wrapperPrivate));
+            // ReleaseConnection lets go of what the private cell holds before the 8-byte block is
+            // freed.
+            ReleaseConnection((msclr.@bv*)(wrapperPrivate));
             @delete(wrapperPrivate, 8);
         }
     }
@@ -856,8 +858,8 @@ internal partial class GlobalFunctions
         wrapperPrivate = (ViperGraphObjectModelWrapper.@SocketWrapperPrivate*)(*((System.Int64*)(self)));
         if ((wrapperPrivate != null))
         {
-            // tv releases the held socket before the 8-byte block is freed.
-            tv((msclr.@bt*)(wrapperPrivate));
+            // ReleaseSocket lets go of the held socket before the 8-byte block is freed.
+            ReleaseSocket((msclr.@bt*)(wrapperPrivate));
             @delete(wrapperPrivate, 8);
         }
     }
@@ -875,8 +877,8 @@ internal partial class GlobalFunctions
         wrapperPrivate = (ViperGraphObjectModelWrapper.@SlotWrapperPrivate*)(*((System.Int64*)(self)));
         if ((wrapperPrivate != null))
         {
-            // tw runs on the private cell before the 8-byte block is freed.
-            tw((msclr.@bu*)(wrapperPrivate));
+            // ReleaseSlot runs on the private cell before the 8-byte block is freed.
+            ReleaseSlot((msclr.@bu*)(wrapperPrivate));
             @delete(wrapperPrivate, 8);
         }
     }
@@ -910,8 +912,8 @@ internal partial class GlobalFunctions
         wrapperPrivate = (ViperGraphObjectModelWrapper.@NodeWrapperPrivate*)(*((System.Int64*)(self)));
         if ((wrapperPrivate != null))
         {
-            // tu releases the node before its 8-byte private block is freed.
-            tu((msclr.@bs*)(wrapperPrivate));
+            // ReleaseNode lets go of the node before its 8-byte private block is freed.
+            ReleaseNode((msclr.@bs*)(wrapperPrivate));
             @delete(wrapperPrivate, 8);
         }
     }
@@ -989,8 +991,9 @@ internal partial class GlobalFunctions
         wrapperPrivate = (ViperGraphObjectModelWrapper.@GraphObjectModelWrapperPrivate*)(*((System.Int64*)(self)));
         if ((wrapperPrivate != null))
         {
-            // pr releases the model held by the private block before the 8-byte block is deleted.
-            pr((msclr.@ae*)(wrapperPrivate));
+            // ReleaseGraphObjectModel lets go of the model held by the private block before the
+            // 8-byte block is deleted.
+            ReleaseGraphObjectModel((msclr.@ae*)(wrapperPrivate));
             @delete(wrapperPrivate, 8);
         }
     }
@@ -1178,26 +1181,27 @@ internal partial class GlobalFunctions
         }
     }
 
-    internal static unsafe void tu(msclr.@bs* self)
+    internal static unsafe void ReleaseNode(msclr.@bs* self)
     {
-        // Each owned object is let go as pr does for the model: reset to null, then the handle freed.
+        // Each owned object is let go as ReleaseGraphObjectModel does for the model: reset to null,
+        // then the handle freed.
         ResetNode(self, null);
         FreeNode((bw*)(self));
     }
 
-    internal static unsafe void tv(msclr.@bt* self)
+    internal static unsafe void ReleaseSocket(msclr.@bt* self)
     {
         ResetSocket(self, null);
         FreeSocket((bx*)(self));
     }
 
-    internal static unsafe void tw(msclr.@bu* self)
+    internal static unsafe void ReleaseSlot(msclr.@bu* self)
     {
         ResetSlot(self, null);
         FreeSlot((bz*)(self));
     }
 
-    internal static unsafe void tx(msclr.@bv* self)
+    internal static unsafe void ReleaseConnection(msclr.@bv* self)
     {
         ResetConnection(self, null);
         FreeConnection((ca*)(self));
@@ -1354,10 +1358,10 @@ internal partial class GlobalFunctions
     internal static System.Boolean NeedsInitialization()
     {
         System.Int32 result;
-        // Initialization is needed in either of two cases. The first is when vg holds and mk is
-        // not yet set. The second is when vh holds, mq is not yet set, and native startup is still
-        // in state 0.
-        if (((System.Boolean)(vg()) && !mk) || ((System.Boolean)(vh()) && !mq && ((System.Int32)__scrt_current_native_startup_state == 0)))
+        // Initialization is needed in either of two cases. The first is when HasPerProcessStartup
+        // holds and mk is not yet set. The second is when HasNativeStartup holds, mq is not yet set,
+        // and native startup is still uninitialized.
+        if ((HasPerProcessStartup() && !mk) || (HasNativeStartup() && !mq && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)))
         {
             result = 1;
         }
@@ -1369,14 +1373,14 @@ internal partial class GlobalFunctions
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static System.Boolean vg()
+    internal static System.Boolean HasPerProcessStartup()
     {
         // Per-process start-up work is there in a module that keeps native state.
         return (System.Boolean)(mi);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-    internal static System.Boolean vh()
+    internal static System.Boolean HasNativeStartup()
     {
         // So is native start-up work: the native state has to be set up before managed code uses
         // it.
@@ -1432,20 +1436,20 @@ internal partial class GlobalFunctions
     [System.Security.SecuritySafeCriticalAttribute]
     internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* self)
     {
-        // The message is set before the work, so a throw from vk is reported with this stage's
-        // text.
+        // The message is set before the work, so a throw from StartDefaultDomain is reported with
+        // this stage's text.
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-        vk();
+        StartDefaultDomain();
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static void vk()
+    internal static void StartDefaultDomain()
     {
         // The per-process part is marked done. The native part runs here only while no one else
         // has started it, and mn records that this module did, so that it also tears it down.
-        if ((System.Boolean)(vg()))
+        if (HasPerProcessStartup())
             mk = true;
-        if ((System.Boolean)(vh()) && ((System.Int32)__scrt_current_native_startup_state == 0))
+        if (HasNativeStartup() && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
         {
             mq = true;
             mn = true;
@@ -1454,7 +1458,7 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void vy(e.LanguageSupport* self)
+    internal static unsafe void RunLoadStages(e.LanguageSupport* self)
     {
         // The stages run in order, each setting its message before its work, so that a failure
         // names the stage. The progress fields show how far each stage got.
@@ -1501,7 +1505,7 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void wb()
+    internal static unsafe void TearDownDefaultDomain()
     {
         // The last appdomain has let go of the module, so the process-wide part is torn down.
         UninitializeDefaultDomain(null);
@@ -1574,13 +1578,13 @@ internal partial class GlobalFunctions
         if (((initialized != 0) && (System.Threading.Interlocked.Exchange(ref uninitialized, 1) == 0)))
         {
             // The decrement happens before the exit callback runs, but its result is only acted on
-            // afterwards. The last reference, where the counter reaches zero, triggers wb only
-            // once the callbacks are done.
+            // afterwards. The last reference, where the counter reaches zero, triggers
+            // TearDownDefaultDomain only once the callbacks are done.
             System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref ml) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
-                wb();
+                TearDownDefaultDomain();
             }
         }
     }
@@ -1598,7 +1602,7 @@ internal partial class GlobalFunctions
             RunAppExitCallback();
             if (lastReference)
             {
-                wb();
+                TearDownDefaultDomain();
             }
         }
         catch (System.Exception ex)
@@ -1663,12 +1667,12 @@ internal partial class GlobalFunctions
             }
             finally
             {
-                // The reference is counted before vy runs. This means a failure inside vy can be
-                // undone by Cleanup.
+                // The reference is counted before RunLoadStages runs. This means a failure inside
+                // RunLoadStages can be undone by Cleanup.
                 System.Threading.Interlocked.Increment(ref ml);
                 referenceAdded = true;
             }
-            vy(self);
+            RunLoadStages(self);
         }
         catch (System.Exception ex)
         {
@@ -1740,14 +1744,14 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void wo(System.Object value)
+    internal static unsafe void AllocateLockHandle(System.Object value)
     {
         // The lock object is kept alive by a GCHandle, whose value lockHandle holds.
         lockHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(System.Runtime.InteropServices.GCHandle.Alloc(value)).ToPointer();
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static System.Object wp()
+    internal static System.Object GetLockObject()
     {
         System.ValueType handle;
         handle = GetLockHandle();
@@ -1757,7 +1761,7 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void wq()
+    internal static unsafe void FreeLockHandle()
     {
         System.ValueType handle;
         // The handle is freed and lockHandle cleared, so IsLockCreated sees no lock afterwards.
@@ -1789,10 +1793,10 @@ internal partial class GlobalFunctions
     [System.Security.SecurityCriticalAttribute]
     internal static unsafe void SetLockObject(System.Object value)
     {
-        // The stored handle is cleared before wo receives the new object, so GetLockHandle returns
-        // null in between.
+        // The stored handle is cleared before AllocateLockHandle receives the new object, so
+        // GetLockHandle returns null in between.
         lockHandle = default(void*);
-        wo(value);
+        AllocateLockHandle(value);
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]
@@ -1801,7 +1805,7 @@ internal partial class GlobalFunctions
     internal static System.Boolean IsLockCreated()
     {
         System.Int32 result;
-        if ((wp() == null))
+        if ((GetLockObject() == null))
         {
             result = 0;
         }
@@ -1832,12 +1836,12 @@ internal partial class GlobalFunctions
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     internal static void RemoveLockReference()
     {
-        // When the count reaches 0, wq is called. Each RemoveLockReference must be paired with an
-        // earlier AddLockReference, or the count goes negative and wq never runs.
+        // When the count reaches 0, FreeLockHandle is called. Each RemoveLockReference must be paired
+        // with an earlier AddLockReference, or the count goes negative and FreeLockHandle never runs.
         lockReferenceCount = lockReferenceCount + -1;
         if ((lockReferenceCount == 0))
         {
-            wq();
+            FreeLockHandle();
         }
     }
 
@@ -1847,7 +1851,7 @@ internal partial class GlobalFunctions
     {
         // The lock object must already exist. Monitor.Enter throws on a null object, so use
         // TryEnterLock when it may be missing.
-        System.Threading.Monitor.Enter(wp());
+        System.Threading.Monitor.Enter(GetLockObject());
     }
 
     [System.Security.SecurityCriticalAttribute]
@@ -1855,7 +1859,7 @@ internal partial class GlobalFunctions
     internal static void ExitLock()
     {
         // The calling thread must hold the monitor, or Monitor.Exit throws.
-        System.Threading.Monitor.Exit(wp());
+        System.Threading.Monitor.Exit(GetLockObject());
     }
 
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -67,7 +67,7 @@ public unsafe class ModuleTests
         Xunit.Assert.True(GlobalFunctions.AcquireLockReference());
         Xunit.Assert.Equal(held + 1, GlobalFunctions.lockReferenceCount);
         Xunit.Assert.True(GlobalFunctions.TryEnterLock());
-        Xunit.Assert.True(System.Threading.Monitor.IsEntered(GlobalFunctions.wp()));
+        Xunit.Assert.True(System.Threading.Monitor.IsEntered(GlobalFunctions.GetLockObject()));
         Xunit.Assert.True(GlobalFunctions.TryExitLock());
         for (System.Int32 index = 0; index <= held; index++)
             GlobalFunctions.ReleaseLockReference();
