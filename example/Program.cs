@@ -107,7 +107,7 @@ namespace Viper3dsMaxBridge.Example
 
             System.Console.WriteLine("== Unload");
             GlobalFunctions.DomainUnload(null, System.EventArgs.Empty);
-            System.Console.WriteLine("Teardown ran: uninitialized " + GlobalFunctions.uninitialized + ", domains holding the module " + GlobalFunctions.ml + ", exit lists freed " + (GlobalFunctions.nc == null && GlobalFunctions.__onexitbegin_app_domain == null));
+            System.Console.WriteLine("Teardown ran: uninitialized " + GlobalFunctions.uninitialized + ", domains holding the module " + GlobalFunctions.moduleReferenceCount + ", exit lists freed " + (GlobalFunctions.__onexitbegin_m == null && GlobalFunctions.__onexitbegin_app_domain == null));
         }
     }
 }

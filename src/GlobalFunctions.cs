@@ -40,23 +40,23 @@ internal partial class GlobalFunctions
 
     // How many appdomains hold the module. The last one to let go tears down the default domain.
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.Int32 ml;
-
-    // mk: the per-process start-up is done. mq: the native start-up is done. mn: the native
-    // start-up ran from this module's own start, so the module also runs the native teardown.
-    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.Boolean mk;
+    internal static System.Int32 moduleReferenceCount;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.Boolean mq;
+    internal static System.Boolean processStartupDone;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.Boolean mn;
+    internal static System.Boolean nativeStartupDone;
+
+    // The native start-up ran from this module's own start, so the module also runs the native
+    // teardown.
+    [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
+    internal static System.Boolean ownsNativeStartup;
 
     // The module keeps native state (its exit lists, native memory), so it has native start-up
     // work to run.
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.Boolean mi = true;
+    internal static System.Boolean keepsNativeState = true;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
     internal static __scrt_native_startup_state __scrt_current_native_startup_state;
@@ -68,13 +68,13 @@ internal partial class GlobalFunctions
     // The process exit list: its begin and end, both kept encoded as the domain's are, and its room
     // in entries.
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static unsafe void* nc;
+    internal static unsafe void* __onexitbegin_m;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static unsafe void* ng;
+    internal static unsafe void* __onexitend_m;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static System.UInt64 nd;
+    internal static System.UInt64 __exit_list_size_m;
 
     [System.Security.SuppressUnmanagedCodeSecurityAttribute]
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
@@ -1359,9 +1359,9 @@ internal partial class GlobalFunctions
     {
         System.Int32 result;
         // Initialization is needed in either of two cases. The first is when HasPerProcessStartup
-        // holds and mk is not yet set. The second is when HasNativeStartup holds, mq is not yet set,
-        // and native startup is still uninitialized.
-        if ((HasPerProcessStartup() && !mk) || (HasNativeStartup() && !mq && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)))
+        // holds and processStartupDone is not yet set. The second is when HasNativeStartup holds,
+        // nativeStartupDone is not yet set, and native startup is still uninitialized.
+        if ((HasPerProcessStartup() && !processStartupDone) || (HasNativeStartup() && !nativeStartupDone && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized)))
         {
             result = 1;
         }
@@ -1376,7 +1376,7 @@ internal partial class GlobalFunctions
     internal static System.Boolean HasPerProcessStartup()
     {
         // Per-process start-up work is there in a module that keeps native state.
-        return (System.Boolean)(mi);
+        return keepsNativeState;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1384,14 +1384,13 @@ internal partial class GlobalFunctions
     {
         // So is native start-up work: the native state has to be set up before managed code uses
         // it.
-        return (System.Boolean)(mi);
+        return keepsNativeState;
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static System.Boolean HasNativeState()
     {
-        // mi is returned as the native-state indicator.
-        return (System.Boolean)(mi);
+        return keepsNativeState;
     }
 
     internal static void ResetInitialized()
@@ -1446,13 +1445,14 @@ internal partial class GlobalFunctions
     internal static void StartDefaultDomain()
     {
         // The per-process part is marked done. The native part runs here only while no one else
-        // has started it, and mn records that this module did, so that it also tears it down.
+        // has started it, and ownsNativeStartup records that this module did, so that it also tears
+        // it down.
         if (HasPerProcessStartup())
-            mk = true;
+            processStartupDone = true;
         if (HasNativeStartup() && (__scrt_current_native_startup_state == __scrt_native_startup_state.uninitialized))
         {
-            mq = true;
-            mn = true;
+            nativeStartupDone = true;
+            ownsNativeStartup = true;
             __scrt_current_native_startup_state = __scrt_native_startup_state.initialized;
         }
     }
@@ -1470,7 +1470,7 @@ internal partial class GlobalFunctions
         // The process exit list is made once per process; a later load keeps the one there is.
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the process exit list.\n");
         initProgressB = e.Progress.Started;
-        if ((nc == null))
+        if ((__onexitbegin_m == null))
             _initatexit_m();
         initProgressB = e.Progress.Finished;
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the appdomain exit list.\n");
@@ -1520,7 +1520,7 @@ internal partial class GlobalFunctions
     [System.Security.SecurityCriticalAttribute]
     internal static unsafe void _exit_callback()
     {
-        RunExitList(ref nc, ref ng, ref nd);
+        RunExitList(ref __onexitbegin_m, ref __onexitend_m, ref __exit_list_size_m);
     }
 
     [System.Security.SecurityCriticalAttribute]
@@ -1553,16 +1553,16 @@ internal partial class GlobalFunctions
         // The exit callback runs first. The flags are cleared afterwards, so callbacks still
         // observe the module as initialized.
         _exit_callback();
-        mk = (System.Boolean)(default(System.Boolean));
-        // Native CRT teardown runs only when mn was set. It also resets the native startup state
-        // to 0, so a later load starts from scratch.
-        if (mn)
+        processStartupDone = false;
+        // Native CRT teardown runs only when ownsNativeStartup was set. It also resets the native
+        // startup state to uninitialized, so a later load starts from scratch.
+        if (ownsNativeStartup)
         {
             _cexit();
-            __scrt_current_native_startup_state = (__scrt_native_startup_state)0;
-            mn = (System.Boolean)(default(System.Boolean));
+            __scrt_current_native_startup_state = __scrt_native_startup_state.uninitialized;
+            ownsNativeStartup = false;
         }
-        mq = (System.Boolean)(default(System.Boolean));
+        nativeStartupDone = false;
         return 0;
     }
 
@@ -1580,7 +1580,7 @@ internal partial class GlobalFunctions
             // The decrement happens before the exit callback runs, but its result is only acted on
             // afterwards. The last reference, where the counter reaches zero, triggers
             // TearDownDefaultDomain only once the callbacks are done.
-            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref ml) == 0;
+            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref moduleReferenceCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
@@ -1598,7 +1598,7 @@ internal partial class GlobalFunctions
         {
             // This mirrors DomainUnload so that a failed load leaves the shared counter where it
             // was before Initialize incremented it.
-            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref ml) == 0;
+            System.Boolean lastReference = System.Threading.Interlocked.Decrement(ref moduleReferenceCount) == 0;
             RunAppExitCallback();
             if (lastReference)
             {
@@ -1669,7 +1669,7 @@ internal partial class GlobalFunctions
             {
                 // The reference is counted before RunLoadStages runs. This means a failure inside
                 // RunLoadStages can be undone by Cleanup.
-                System.Threading.Interlocked.Increment(ref ml);
+                System.Threading.Interlocked.Increment(ref moduleReferenceCount);
                 referenceAdded = true;
             }
             RunLoadStages(self);
@@ -1924,7 +1924,7 @@ internal partial class GlobalFunctions
         expected = true;
         result = (System.Int32)(0);
         // The exit list is only allocated if the lock reference was obtained. If not, the method
-        // returns 0 and leaves nc, ng and nd untouched.
+        // returns 0 and leaves __onexitbegin_m, __onexitend_m and __exit_list_size_m untouched.
         if ((AcquireLockReference() == expected))
         {
             System.IntPtr memory;
@@ -1933,11 +1933,11 @@ internal partial class GlobalFunctions
             memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // The list start is kept encoded with EncodePointer. Code that reads it must call
             // DecodePointer first.
-            nc = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+            __onexitbegin_m = EncodePointer(memory.ToPointer());
             // The end is set equal to the begin, which marks the list as empty with no callbacks
             // registered.
-            ng = nc;
-            nd = (System.UInt64)(32);
+            __onexitend_m = __onexitbegin_m;
+            __exit_list_size_m = 32;
             result = (System.Int32)(1);
         }
         return (System.Int32)(result);

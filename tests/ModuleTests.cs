@@ -25,9 +25,9 @@ public unsafe class ModuleTests
     {
         Xunit.Assert.Equal(1, GlobalFunctions.initialized);
         Xunit.Assert.Equal(e.Progress.Finished, GlobalFunctions.initProgressD);
-        Xunit.Assert.True(GlobalFunctions.nc != null);
+        Xunit.Assert.True(GlobalFunctions.__onexitbegin_m != null);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_app_domain != null);
-        Xunit.Assert.Equal(32UL, GlobalFunctions.nd);
+        Xunit.Assert.Equal(32UL, GlobalFunctions.__exit_list_size_m);
         Xunit.Assert.Equal(32UL, GlobalFunctions.__exit_list_size_app_domain);
         Xunit.Assert.False(GlobalFunctions.NeedsInitialization());
     }
@@ -44,8 +44,8 @@ public unsafe class ModuleTests
         Xunit.Assert.Equal(2, ran.Count);
         // The last domain gone, UninitializeDefaultDomain ran: the process list is gone too and
         // the module needs its start-up again.
-        Xunit.Assert.Equal(0, GlobalFunctions.ml);
-        Xunit.Assert.True(GlobalFunctions.nc == null);
+        Xunit.Assert.Equal(0, GlobalFunctions.moduleReferenceCount);
+        Xunit.Assert.True(GlobalFunctions.__onexitbegin_m == null);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_app_domain == null);
         Xunit.Assert.True(GlobalFunctions.NeedsInitialization());
 
@@ -55,8 +55,8 @@ public unsafe class ModuleTests
         GlobalFunctions.ConstructLanguageSupport(&languageSupport);
         GlobalFunctions.Initialize(&languageSupport);
         GlobalFunctions.DestroyLanguageSupport(&languageSupport);
-        Xunit.Assert.Equal(1, GlobalFunctions.ml);
-        Xunit.Assert.True(GlobalFunctions.nc != null);
+        Xunit.Assert.Equal(1, GlobalFunctions.moduleReferenceCount);
+        Xunit.Assert.True(GlobalFunctions.__onexitbegin_m != null);
         Xunit.Assert.False(GlobalFunctions.NeedsInitialization());
     }
 
