@@ -1954,11 +1954,11 @@ internal partial class GlobalFunctions
             System.IntPtr memory;
             // 256 bytes hold 32 slots of 8 bytes each, matching __exit_list_size_app_domain.
             memory = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
-            __onexitbegin_app_domain = (delegate*<void>*)(EncodePointer(memory.ToPointer()));
+            __onexitbegin_app_domain = EncodePointer(memory.ToPointer());
             // Begin and end point to the same place, so the app-domain exit list starts empty. The
             // end pointer is copied from the begin pointer while that is still encoded.
-            __onexitend_app_domain = (delegate*<void>*)(__onexitbegin_app_domain);
-            __exit_list_size_app_domain = (System.UInt64)(32);
+            __onexitend_app_domain = __onexitbegin_app_domain;
+            __exit_list_size_app_domain = 32;
         }
         // This returns 1 even when the lock reference could not be acquired, unlike _initatexit_m,
         // which returns 0 in that case.
