@@ -952,11 +952,9 @@ internal partial class GlobalFunctions
         GetNode((bw*)(*((System.Int64*)(self)))).@SetWidth(w);
     }
 
-    internal static unsafe void SetIsClosed(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean open)
+    internal static unsafe void SetIsClosed(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isClosed)
     {
-        // The parameter named open is passed straight to SetIsClosed, so true marks the node as
-        // closed.
-        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsClosed(open);
+        GetNode((bw*)(*((System.Int64*)(self)))).@SetIsClosed(isClosed);
     }
 
     internal static unsafe void SetIsCompound(ViperGraphObjectModelWrapper.@NodeWrapper* self, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] System.Boolean isCompound)
