@@ -4,10 +4,10 @@ internal partial class GlobalFunctions
     internal static int uninitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress initProgressB;
+    internal static e.Progress processExitListProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress initProgressD;
+    internal static e.Progress unloadEventsProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
     internal static int initialized;
@@ -16,10 +16,10 @@ internal partial class GlobalFunctions
     internal static System.Boolean defaultDomainFlag;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress initProgressA;
+    internal static e.Progress defaultDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress initProgressC;
+    internal static e.Progress appDomainExitListProgress;
 
     // Mono cannot compile code that touches a pointer-to-function-pointer type, so the encoded
     // list pointers are kept as void*.
@@ -1409,25 +1409,25 @@ internal partial class GlobalFunctions
         defaultDomainFlag = (System.Boolean)(default(System.Boolean));
     }
 
-    internal static void ResetInitProgressA()
+    internal static void ResetDefaultDomainProgress()
     {
         // Each progress field is reset to its zero value, independently of the others.
-        initProgressA = (e.Progress)(0);
+        defaultDomainProgress = e.Progress.NotStarted;
     }
 
-    internal static void ResetInitProgressB()
+    internal static void ResetProcessExitListProgress()
     {
-        initProgressB = (e.Progress)(0);
+        processExitListProgress = e.Progress.NotStarted;
     }
 
-    internal static void ResetInitProgressC()
+    internal static void ResetAppDomainExitListProgress()
     {
-        initProgressC = (e.Progress)(0);
+        appDomainExitListProgress = e.Progress.NotStarted;
     }
 
-    internal static void ResetInitProgressD()
+    internal static void ResetUnloadEventsProgress()
     {
-        initProgressD = (e.Progress)(0);
+        unloadEventsProgress = e.Progress.NotStarted;
     }
 
     [System.Security.SecuritySafeCriticalAttribute]
@@ -1461,23 +1461,23 @@ internal partial class GlobalFunctions
         // The stages run in order, each setting its message before its work, so that a failure
         // names the stage. The progress fields show how far each stage got.
         defaultDomainFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-        initProgressA = e.Progress.Started;
+        defaultDomainProgress = e.Progress.Started;
         if (defaultDomainFlag && (System.Boolean)(NeedsInitialization()))
             InitializeDefaultDomain(self);
-        initProgressA = e.Progress.Finished;
+        defaultDomainProgress = e.Progress.Finished;
         // The process exit list is made once per process; a later load keeps the one there is.
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the process exit list.\n");
-        initProgressB = e.Progress.Started;
+        processExitListProgress = e.Progress.Started;
         if ((__onexitbegin_m == null))
             _initatexit_m();
-        initProgressB = e.Progress.Finished;
+        processExitListProgress = e.Progress.Finished;
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the appdomain exit list.\n");
-        initProgressC = e.Progress.Started;
+        appDomainExitListProgress = e.Progress.Started;
         _initatexit_app_domain();
-        initProgressC = e.Progress.Finished;
-        initProgressD = e.Progress.Started;
+        appDomainExitListProgress = e.Progress.Finished;
+        unloadEventsProgress = e.Progress.Started;
         RegisterUnloadEvents(self);
-        initProgressD = e.Progress.Finished;
+        unloadEventsProgress = e.Progress.Finished;
         // DomainUnload tears down only a module that finished loading.
         initialized = (System.Int32)(1);
     }

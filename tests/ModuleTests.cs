@@ -24,7 +24,7 @@ public unsafe class ModuleTests
     public void StartLoadsTheModuleWithBothExitLists()
     {
         Xunit.Assert.Equal(1, GlobalFunctions.initialized);
-        Xunit.Assert.Equal(e.Progress.Finished, GlobalFunctions.initProgressD);
+        Xunit.Assert.Equal(e.Progress.Finished, GlobalFunctions.unloadEventsProgress);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_m != null);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_app_domain != null);
         Xunit.Assert.Equal(32UL, GlobalFunctions.__exit_list_size_m);
@@ -82,10 +82,10 @@ public unsafe class ModuleTests
     [Xunit.Fact]
     public void AMethodTokenResolvesToAPointerThatCallsTheMethod()
     {
-        System.Int32 token = typeof(GlobalFunctions).GetMethod("ResetInitProgressA", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).MetadataToken;
+        System.Int32 token = typeof(GlobalFunctions).GetMethod("ResetDefaultDomainProgress", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).MetadataToken;
         delegate*<void> method = (delegate*<void>)GlobalFunctions.ResolveFunctionPointer((delegate*<void*>)(nint)token);
         method();
-        Xunit.Assert.Equal(e.Progress.NotStarted, GlobalFunctions.initProgressA);
-        GlobalFunctions.initProgressA = e.Progress.Finished;
+        Xunit.Assert.Equal(e.Progress.NotStarted, GlobalFunctions.defaultDomainProgress);
+        GlobalFunctions.defaultDomainProgress = e.Progress.Finished;
     }
 }
