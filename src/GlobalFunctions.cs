@@ -4,10 +4,10 @@ internal partial class GlobalFunctions
     internal static int uninitialized;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress processExitListProgress;
+    internal static CrtImplementationDetails.Progress processExitListProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress unloadEventsProgress;
+    internal static CrtImplementationDetails.Progress unloadEventsProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
     internal static int initialized;
@@ -16,10 +16,10 @@ internal partial class GlobalFunctions
     internal static System.Boolean defaultDomainFlag;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress defaultDomainProgress;
+    internal static CrtImplementationDetails.Progress defaultDomainProgress;
 
     [System.Runtime.CompilerServices.FixedAddressValueTypeAttribute]
-    internal static e.Progress appDomainExitListProgress;
+    internal static CrtImplementationDetails.Progress appDomainExitListProgress;
 
     // Mono cannot compile code that touches a pointer-to-function-pointer type, so the encoded
     // list pointers are kept as void*.
@@ -1305,24 +1305,24 @@ internal partial class GlobalFunctions
 
     internal static void ThrowNestedModuleLoadException(System.Exception innerException, System.Exception nestedException)
     {
-        throw new e.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
+        throw new CrtImplementationDetails.ModuleLoadExceptionHandlerException("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n", innerException, nestedException);
     }
 
     internal static void ThrowModuleLoadException(System.String errorMessage)
     {
-        throw new e.ModuleLoadException(errorMessage);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage);
     }
 
     internal static void ThrowModuleLoadException(System.String errorMessage, System.Exception innerException)
     {
-        throw new e.ModuleLoadException(errorMessage, innerException);
+        throw new CrtImplementationDetails.ModuleLoadException(errorMessage, innerException);
     }
 
     internal static void RegisterModuleUninitializer(System.EventHandler handler)
     {
         // The handler is added to the module uninitializer so that DomainUnload runs when the
         // module unloads.
-        e.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
+        CrtImplementationDetails.ModuleUninitializer._ModuleUninitializer.AddHandler(handler);
     }
 
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1412,26 +1412,26 @@ internal partial class GlobalFunctions
     internal static void ResetDefaultDomainProgress()
     {
         // Each progress field is reset to its zero value, independently of the others.
-        defaultDomainProgress = e.Progress.NotStarted;
+        defaultDomainProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetProcessExitListProgress()
     {
-        processExitListProgress = e.Progress.NotStarted;
+        processExitListProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetAppDomainExitListProgress()
     {
-        appDomainExitListProgress = e.Progress.NotStarted;
+        appDomainExitListProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     internal static void ResetUnloadEventsProgress()
     {
-        unloadEventsProgress = e.Progress.NotStarted;
+        unloadEventsProgress = CrtImplementationDetails.Progress.NotStarted;
     }
 
     [System.Security.SecuritySafeCriticalAttribute]
-    internal static unsafe void InitializeDefaultDomain(e.LanguageSupport* self)
+    internal static unsafe void InitializeDefaultDomain(CrtImplementationDetails.LanguageSupport* self)
     {
         // The message is set before the work, so a throw from StartDefaultDomain is reported with
         // this stage's text.
@@ -1456,35 +1456,35 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void RunLoadStages(e.LanguageSupport* self)
+    internal static unsafe void RunLoadStages(CrtImplementationDetails.LanguageSupport* self)
     {
         // The stages run in order, each setting its message before its work, so that a failure
         // names the stage. The progress fields show how far each stage got.
         defaultDomainFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-        defaultDomainProgress = e.Progress.Started;
+        defaultDomainProgress = CrtImplementationDetails.Progress.Started;
         if (defaultDomainFlag && (System.Boolean)(NeedsInitialization()))
             InitializeDefaultDomain(self);
-        defaultDomainProgress = e.Progress.Finished;
+        defaultDomainProgress = CrtImplementationDetails.Progress.Finished;
         // The process exit list is made once per process; a later load keeps the one there is.
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the process exit list.\n");
-        processExitListProgress = e.Progress.Started;
+        processExitListProgress = CrtImplementationDetails.Progress.Started;
         if ((__onexitbegin_m == null))
             _initatexit_m();
-        processExitListProgress = e.Progress.Finished;
+        processExitListProgress = CrtImplementationDetails.Progress.Finished;
         SetMessage((ci*)(self), "The C++ module failed to load while attempting to initialize the appdomain exit list.\n");
-        appDomainExitListProgress = e.Progress.Started;
+        appDomainExitListProgress = CrtImplementationDetails.Progress.Started;
         _initatexit_app_domain();
-        appDomainExitListProgress = e.Progress.Finished;
-        unloadEventsProgress = e.Progress.Started;
+        appDomainExitListProgress = CrtImplementationDetails.Progress.Finished;
+        unloadEventsProgress = CrtImplementationDetails.Progress.Started;
         RegisterUnloadEvents(self);
-        unloadEventsProgress = e.Progress.Finished;
+        unloadEventsProgress = CrtImplementationDetails.Progress.Finished;
         // DomainUnload tears down only a module that finished loading.
         initialized = (System.Int32)(1);
     }
 
     [System.Security.SecurityCriticalAttribute]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void RegisterUnloadEvents(e.LanguageSupport* self)
+    internal static unsafe void RegisterUnloadEvents(CrtImplementationDetails.LanguageSupport* self)
     {
         // The message is set first so that a failure while registering the handler is reported as
         // an unload-event failure.
@@ -1590,7 +1590,7 @@ internal partial class GlobalFunctions
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void Cleanup(e.LanguageSupport* self, System.Exception innerException)
+    internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* self, System.Exception innerException)
     {
         try
         {
@@ -1621,14 +1621,14 @@ internal partial class GlobalFunctions
     static unsafe GlobalFunctions()
     {
         // The module starts before any of its functions runs, as the module's constructor did.
-        e.LanguageSupport languageSupport = default(e.LanguageSupport);
+        CrtImplementationDetails.LanguageSupport languageSupport = default(CrtImplementationDetails.LanguageSupport);
         ConstructLanguageSupport(&languageSupport);
         Initialize(&languageSupport);
         DestroyLanguageSupport(&languageSupport);
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe e.LanguageSupport* ConstructLanguageSupport(e.LanguageSupport* self)
+    internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
         // The handle has to exist before Initialize calls SetMessage, which writes to that handle.
         AllocateMessage((ci*)(self));
@@ -1636,7 +1636,7 @@ internal partial class GlobalFunctions
     }
 
     [System.Security.SecurityCriticalAttribute]
-    internal static unsafe void DestroyLanguageSupport(e.LanguageSupport* self)
+    internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* self)
     {
         // The message handle is freed and the cell zeroed. GetMessage must not be called after
         // this.
@@ -1646,7 +1646,7 @@ internal partial class GlobalFunctions
     [System.Runtime.ConstrainedExecution.ReliabilityContractAttribute(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     [System.Security.SecurityCriticalAttribute]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
-    internal static unsafe void Initialize(e.LanguageSupport* self)
+    internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* self)
     {
         System.Boolean referenceAdded;
         referenceAdded = false;
@@ -1968,7 +1968,7 @@ internal partial class GlobalFunctions
     {
         // The handle comes from the module that defines the ThisModule type. Tokens resolved
         // against it must come from that module.
-        return typeof(e.ThisModule).@Module.@ModuleHandle;
+        return typeof(CrtImplementationDetails.ThisModule).@Module.@ModuleHandle;
     }
 
     [System.Security.SecurityCriticalAttribute]

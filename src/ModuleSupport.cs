@@ -1,5 +1,5 @@
 // The managed types behind the module's own start and unload code in GlobalFunctions.
-namespace e
+namespace CrtImplementationDetails
 {
     /// <summary>How far one load stage has got.</summary>
     internal enum Progress

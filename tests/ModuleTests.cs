@@ -24,7 +24,7 @@ public unsafe class ModuleTests
     public void StartLoadsTheModuleWithBothExitLists()
     {
         Xunit.Assert.Equal(1, GlobalFunctions.initialized);
-        Xunit.Assert.Equal(e.Progress.Finished, GlobalFunctions.unloadEventsProgress);
+        Xunit.Assert.Equal(CrtImplementationDetails.Progress.Finished, GlobalFunctions.unloadEventsProgress);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_m != null);
         Xunit.Assert.True(GlobalFunctions.__onexitbegin_app_domain != null);
         Xunit.Assert.Equal(32UL, GlobalFunctions.__exit_list_size_m);
@@ -51,7 +51,7 @@ public unsafe class ModuleTests
 
         // Loading again, as a new domain would, brings the module back for the other tests.
         GlobalFunctions.ResetUninitialized();
-        e.LanguageSupport languageSupport;
+        CrtImplementationDetails.LanguageSupport languageSupport;
         GlobalFunctions.ConstructLanguageSupport(&languageSupport);
         GlobalFunctions.Initialize(&languageSupport);
         GlobalFunctions.DestroyLanguageSupport(&languageSupport);
@@ -85,7 +85,7 @@ public unsafe class ModuleTests
         System.Int32 token = typeof(GlobalFunctions).GetMethod("ResetDefaultDomainProgress", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).MetadataToken;
         delegate*<void> method = (delegate*<void>)GlobalFunctions.ResolveFunctionPointer((delegate*<void*>)(nint)token);
         method();
-        Xunit.Assert.Equal(e.Progress.NotStarted, GlobalFunctions.defaultDomainProgress);
-        GlobalFunctions.defaultDomainProgress = e.Progress.Finished;
+        Xunit.Assert.Equal(CrtImplementationDetails.Progress.NotStarted, GlobalFunctions.defaultDomainProgress);
+        GlobalFunctions.defaultDomainProgress = CrtImplementationDetails.Progress.Finished;
     }
 }
