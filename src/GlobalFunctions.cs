@@ -1462,7 +1462,7 @@ internal partial class GlobalFunctions
         // names the stage. The progress fields show how far each stage got.
         defaultDomainFlag = System.AppDomain.CurrentDomain.IsDefaultAppDomain();
         defaultDomainProgress = CrtImplementationDetails.Progress.Started;
-        if (defaultDomainFlag && (System.Boolean)(NeedsInitialization()))
+        if (defaultDomainFlag && NeedsInitialization())
             InitializeDefaultDomain(self);
         defaultDomainProgress = CrtImplementationDetails.Progress.Finished;
         // The process exit list is made once per process; a later load keeps the one there is.
@@ -1479,7 +1479,7 @@ internal partial class GlobalFunctions
         RegisterUnloadEvents(self);
         unloadEventsProgress = CrtImplementationDetails.Progress.Finished;
         // DomainUnload tears down only a module that finished loading.
-        initialized = (System.Int32)(1);
+        initialized = 1;
     }
 
     [System.Security.SecurityCriticalAttribute]
@@ -1540,7 +1540,7 @@ internal partial class GlobalFunctions
         System.Runtime.InteropServices.Marshal.FreeHGlobal(new System.IntPtr(begin));
         encodedBegin = null;
         encodedEnd = null;
-        size = (System.UInt64)(0);
+        size = 0;
         // The list held the lock reference that its _initatexit took.
         ReleaseLockReference();
     }
